@@ -173,7 +173,7 @@ namespace CNCMonitoring
 
         private void OnStartWebUpdateClick(object sender, EventArgs e)
         {
-            StartWebUpdate();
+            button2_ClickAsync(sender, e);
         }
 
         private void UpdateWebFiles()
@@ -219,7 +219,7 @@ namespace CNCMonitoring
                 using (ZipArchive archive = ZipFile.OpenRead(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TL\CNCMoWebUpdate.zip"))
                 {
                     string webBasePath = Path.GetFullPath(string.IsNullOrEmpty(webPath) ? "." : webPath);
-                    if (!Path.EndsInDirectorySeparator(webBasePath))
+                    if (!webBasePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
                         webBasePath += Path.DirectorySeparatorChar;
                     }
@@ -471,7 +471,7 @@ namespace CNCMonitoring
                 siemensMPIBaud = comboSiemensMPIBaud.Text,
                 mpiCom = comboMPICOM.Text,
                 user = Encode(RegisterUserName),
-                key = Encode(RegisterUserKeyBoard),
+                key = Encode(RegisterUserKey),
                 siemensMacroVariable = siemensMacroVariableTextBox.Text,
                 iPAdress = iPAddressTextBox.Text,
                 timeout = timeoutTextBox.Text,
@@ -506,7 +506,7 @@ namespace CNCMonitoring
                 path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\TL",
                 programPath = Application.StartupPath,
                 fileName = Path.GetFileName(Application.ExecutablePath),
-                pid = Environment.ProcessId,
+                pid = Process.GetCurrentProcess().Id,
                 programName = "CNCMonitoring.exe"
             };
         }

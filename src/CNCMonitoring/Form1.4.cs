@@ -303,7 +303,7 @@ namespace CNCMonitoring
             btnClose.TabIndex = 100;
             btnClose.Text = "Save parameters";
             btnClose.UseVisualStyleBackColor = true;
-            btnClose.Click += JsonSchreiben;
+            btnClose.Click += Exit_Click;
             // 
             // grpMachine
             // 
@@ -1797,6 +1797,7 @@ namespace CNCMonitoring
             emailToTextBox.Size = new Size(137, 13);
             emailToTextBox.TabIndex = 2;
             emailToTextBox.Text = "name@provider.com";
+            emailToTextBox.Leave += ValidateEmailTo;
             // 
             // emailFromNameTextBox
             // 
@@ -1815,6 +1816,7 @@ namespace CNCMonitoring
             emailFromTextBox.Size = new Size(137, 13);
             emailFromTextBox.TabIndex = 0;
             emailFromTextBox.Text = "name@provider.com";
+            emailFromTextBox.Leave += ValidateEmailFrom;
             // 
             // lblTrialInfo
             // 
@@ -3267,9 +3269,9 @@ namespace CNCMonitoring
             MinimumSize = new Size(941, 686);
             Name = "Form1";
             Text = "CNC-Monitoring";
-            FormClosing += Form1_FormClosing;
+            FormClosing += Form1_FormClosing1;
             Load += Form1_Load;
-            Shown += btnConnectPLC_Click;
+            Shown += Form1_Shown;
             grpMachine.ResumeLayout(false);
             grpMachine.PerformLayout();
             grpSiemensStatus.ResumeLayout(false);

@@ -67,6 +67,12 @@ namespace CNCMonitoring
         }
 
         //---------------------------------------------------------------------------
+        private void OnDiagnosticsClick(object sender, EventArgs e)
+        {
+            Force();
+        }
+
+        //---------------------------------------------------------------------------
         private async void Force()
         {
             lblStartInfo3.Visible = true;

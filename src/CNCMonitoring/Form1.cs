@@ -447,6 +447,9 @@ namespace CNCMonitoring
             {
                 webPath = @"c:\xampp\htdocs\";
             }
+            // Where neither exists (another web server, or no drive letters at all), the
+            // environment variable CNCMONITORING_WEBPATH names the web root instead.
+            webPath = Environment.GetEnvironmentVariable("CNCMONITORING_WEBPATH") ?? webPath;
             // WMI query on the motherboard. When there are several rows, the last SerialNumber
             // read is the one left in BoardSeriennummer.
             var searcher = new ManagementObjectSearcher("Select * From Win32_BaseBoard");
@@ -712,7 +715,7 @@ namespace CNCMonitoring
                 }
             }
 
-            StartWebUpdate();
+            button2_ClickAsync(sender, e);
 
         }
 
