@@ -43,5 +43,42 @@ namespace CNCMonitoring.Tests
                 form.btnStartSiemens.PerformClick();
             }
         }
+
+        [Fact]
+        public void Einstellungsregeln_PortsLeereFelderCsvZyklusTastenfilter()
+        {
+            using (Form1 form = Pruefstand.NeuesForm())
+            {
+                // The interface sets its default port while "changed" is off.
+                form.comboMPIIP.Text = "NetlinkPro";
+                Assert.Equal("7777", Pruefstand.Text(form, "siemensPortTextBox"));
+                form.comboMPIIP.Text = "IP";
+                Assert.Equal("102", Pruefstand.Text(form, "siemensPortTextBox"));
+
+                // An empty delay box becomes "0"; a delay sets its e-mail timer in ms.
+                TextBox verzoegerung = Pruefstand.Feld<TextBox>(form, "txtTimeA");
+                verzoegerung.Text = "";
+                Pruefstand.Rufe(form, "ApplyDelayInterval0", verzoegerung, EventArgs.Empty);
+                Assert.Equal("0", verzoegerung.Text);
+                verzoegerung.Text = "3";
+                Pruefstand.Rufe(form, "ApplyDelayInterval0", verzoegerung, EventArgs.Empty);
+                Assert.Equal(3000, form.emailTimers[0].Interval);
+
+                // The CSV cycle is at least 5 s.
+                TextBox csv = Pruefstand.Feld<TextBox>(form, "csvTimerTextBox");
+                csv.Text = "2";
+                Pruefstand.Rufe(form, "CsvIntervalLeave", csv, EventArgs.Empty);
+                Assert.Equal("5", csv.Text);
+                Assert.Equal(5000, Pruefstand.Feld<Timer>(form, "csvTimer").Interval);
+
+                // A function box takes 0, 1 and 2 only.
+                KeyPressEventArgs taste = new KeyPressEventArgs('5');
+                Pruefstand.Rufe(form, "FilterCodeKeyPress", form, taste);
+                Assert.True(taste.Handled);
+                taste = new KeyPressEventArgs('2');
+                Pruefstand.Rufe(form, "FilterCodeKeyPress", form, taste);
+                Assert.False(taste.Handled);
+            }
+        }
     }
 }
