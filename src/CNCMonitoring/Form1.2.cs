@@ -375,8 +375,6 @@ namespace CNCMonitoring
                 // A signal is skipped when its address is empty or its function is "0" (off).
                 if ((Email_Signal[num].Length != 0) && (EmailFunktion[num] != "0"))
                 {
-                    string set = "1";
-                    string reset = "0";
                     PartCountVarName = Email_Signal[num].Substring(0, 1);
                     // The address text is read as: first char = area, middle = byte address, last
                     // char = bit. The char before the bit is dropped. For example, "G8.4" gives
@@ -386,13 +384,6 @@ namespace CNCMonitoring
                     // The bit is stored negated so that adding 7 gives its index in the padded
                     // string: bit 4 gives -4 + 7 = 3.
                     OverrideVarName = "-" + OverrideVarName.ToString();
-                    // Function "2" swaps the active and inactive levels, so the alert fires while
-                    // the bit is 0.
-                    if (EmailFunktion[num] == "2")//if signal is "1"
-                    {
-                        set = "0";
-                        reset = "1";
-                    }
 
                     short pmctype = pmcAddressToValue(PartCountVarName);
                     try
@@ -402,40 +393,7 @@ namespace CNCMonitoring
                         if (returnCode == 0)
                         {
                             string hex8 = Convert.ToString(bit8[8], 2).PadLeft(8, '0');
-                            if (hex8.Substring(Convert.ToInt32(OverrideVarName) + 7, 1) == set)
-                            {
-                                // The timer runs the delay set in the matching ApplyDelayInterval
-                                // handler. Its tick sets emailTimeron for this signal.
-                                emailTimers[num].Enabled = true;
-                                emailTimers[num].Start();
-                                // Delays are set as seconds × 1000, so an interval below one
-                                // second counts as no delay and arms sending at once.
-                                if (emailTimers[num].Interval <= 999)
-                                    emailTimeron[num] = true;
-
-                                // Mailsend stays 1 after a send, so one alert goes out per
-                                // activation until the reset branch clears it.
-                                if ((Mailsend[num] == 0) && emailTimeron[num])
-                                {
-                                    Email_Message = Email_MessageArray[num];
-                                    Mailsend[num] = 1;
-                                    lblNetworkInfo.Visible = true;
-                                    lblNetworkInfo.Text = "Email sent: " + Email_Message + " Signal: " + (num + 1) + " Date: " + DateTime.Now;
-                                    SendEmail();
-                                }
-                            }
-                            else
-                            {
-                                // The signal is rearmed only when it shows the reset level and
-                                // EmailTimer is 0.
-                                if ((hex8.Substring(Convert.ToInt32(OverrideVarName) + 7, 1) == reset) && (EmailTimer == 0))
-                                {
-                                    emailTimers[num].Enabled = false;
-                                    emailTimers[num].Stop();
-                                    emailTimeron[num] = false;
-                                    Mailsend[num] = 0;
-                                }
-                            }
+                            EmailSignalAuswerten(num, hex8.Substring(Convert.ToInt32(OverrideVarName) + 7, 1) == "1");
                         }
                         else if (returnCode == -16)// Lost connection to the controller
                         {
@@ -446,8 +404,7 @@ namespace CNCMonitoring
                         {
                             // The signal is switched off for good, and the break skips the
                             // remaining signals in this pass.
-                            EmailFunktion[num] = "0";
-                            lblMpiInfo.Text = "Error in adress: Signal " + (num + 1) + " Signal switched off!\r\nPlease leave the status window and check your settings in: " + Email_MessageArray[num + 1] + "Error in FOCAS: " + returnCode.ToString();
+                            EmailSignalAbschalten(num, "Error in FOCAS: " + returnCode.ToString());
                             break;
                         }
                     }
@@ -455,8 +412,7 @@ namespace CNCMonitoring
                     {
                         // Parse or substring errors in the address text end up here. They also
                         // disable the signal and stop the loop.
-                        EmailFunktion[num] = "0";
-                        lblMpiInfo.Text = "Error in adress: Signal " + (num + 1) + "\r\nSignal switched off!\r\nPlease leave the status window and check your settings in: " + Email_MessageArray[num + 1] + "Setting error in adress: Signal " + (num + 1);
+                        EmailSignalAbschalten(num, "Setting error in adress: Signal " + (num + 1));
                         break;
                     }
                 }
@@ -659,7 +615,10 @@ namespace CNCMonitoring
             if (btnStartSiemens.BackColor == Color.SpringGreen)
                 btnStartSiemens.BackColor = Color.LightSteelBlue;
             else
+            {
                 btnStartSiemens.BackColor = Color.SpringGreen;
+                ersterStart = 0;
+            }
         }
 
         //Fanuc Start Stop
