@@ -89,5 +89,29 @@ namespace CNCMonitoring.Tests
                 Assert.Equal(testPhase == 0, Pruefstand.Feld<Label>(form, "lblLicenseExpired").Visible);
             }
         }
+
+        [Fact]
+        public void Schliessen_TrenntPlcUndGibtFocasHandleFrei()
+        {
+            string stubs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/");
+            Environment.SetEnvironmentVariable("FANUC_STANDIN", stubs + "fanuc-standin.json");
+            Environment.SetEnvironmentVariable("SIEMENS_STANDIN", stubs + "siemens-standin.json");
+            Form1.FlibHndl = 0;
+            Form1 form = Pruefstand.NeuesForm();
+            Pruefstand.Feld<TextBox>(form, "iPAddressTextBox").Text = "127.0.0.1";
+            form.btnStartFanuc.PerformClick();
+            Assert.True(Pruefstand.Warte(() => Form1.FlibHndl != 0));
+            ushort handle = Form1.FlibHndl;
+            // The Siemens connection as the Siemens poll leaves it.
+            Pruefstand.Feld<TextBox>(form, "siemensIpTextBox").Text = "127.0.0.1";
+            Pruefstand.Rufe(form, "SiemensVerbinden");
+            DotNetSiemensPLCToolBoxLibrary.Communication.PLCConnection plc = Pruefstand.Feld<DotNetSiemensPLCToolBoxLibrary.Communication.PLCConnection>(form, "plcConnection");
+
+            form.Close();
+            Assert.Equal(0, (int)Form1.FlibHndl);
+            Assert.Equal(-8, (int)Focas1.cnc_freelibhndl(handle));
+            Assert.False(plc.Connected);
+            Assert.Null(Pruefstand.Feld<object>(form, "plcConnection"));
+        }
     }
 }
