@@ -440,8 +440,15 @@ namespace CNCMonitoring
 
         private SchickeDatenZuWeb BuildWebDataPacket()
         {
+            // What every control sends alike; FanucZuWeb and SiemensZuWeb add the machine's values.
             return new SchickeDatenZuWeb
             {
+                machineName = machineName,
+                fileName = DateTime.Now.ToString("ddMMyy") + ".csv",
+                senderEmail = emailFromNameTextBox.Text,
+                receiverEmail = emailToTextBox.Text,
+                updateAvailable = btnRegister.Visible,
+                alarmMeldung = alarmMessage
             };
         }
 

@@ -239,8 +239,6 @@ namespace CNCMonitoring
             try
             {
                 SchickeDatenZuWeb sendenZuWeb = BuildWebDataPacket();
-                sendenZuWeb.machineName = machineName;
-                sendenZuWeb.fileName = DateTime.Now.ToString("ddMMyy") + ".csv";
                 sendenZuWeb.sPPoti = CPBSiemensSpindle.Text.Trim('%');
                 sendenZuWeb.vSPoti = CPBSiemensFeed.Text.Trim('%');
                 sendenZuWeb.aktuellesProg = lblStartInfo.Text;
@@ -249,12 +247,8 @@ namespace CNCMonitoring
                 sendenZuWeb.parts = lblSiemensConnectionText.Text;
                 sendenZuWeb.nCStart = lblDetailW.Text;
                 sendenZuWeb.maOk = lblDetailw.Text;
-                sendenZuWeb.senderEmail = emailFromNameTextBox.Text;
-                sendenZuWeb.receiverEmail = emailToTextBox.Text;
                 sendenZuWeb.macroVariableNumber = lblVarNumberSiemens.Text;
                 sendenZuWeb.macroVariableValue = lblStartInfo2.Text;
-                sendenZuWeb.updateAvailable = btnRegister.Visible;
-                sendenZuWeb.alarmMeldung = alarmMessage;
                 sendenZuWeb.toolNumber = lblSiemensVar13.Text;
                 File.WriteAllText(webPath + "cncinfo\\diagData.json", JsonSerializer.Serialize(sendenZuWeb));
                 lblMpiError.Text = "";
