@@ -56,14 +56,10 @@ namespace CNCMonitoring.Tests
             Form1.FlibHndl = 0;
             foreach (string mail in Directory.GetFiles(smtp.Ordner + "new"))
                 File.Delete(mail);
-            string stubs = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(stubs, "stubs", "fanuc-standin.json")))
-                stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
-            stubs = Path.Combine(stubs, "stubs");
-            cnc = JsonNode.Parse(File.ReadAllText(Path.Combine(stubs, "fanuc-standin.json"))).AsObject();
+            cnc = JsonNode.Parse(File.ReadAllText(Pruefstand.Stubs + "fanuc-standin.json")).AsObject();
             Environment.SetEnvironmentVariable("FANUC_STANDIN", ordner + "fanuc.json");
             Pmc("X", 0, 0);
-            File.Copy(Path.Combine(stubs, "siemens-standin.json"), ordner + "siemens.json");
+            File.Copy(Pruefstand.Stubs + "siemens-standin.json", ordner + "siemens.json");
             Environment.SetEnvironmentVariable("SIEMENS_STANDIN", ordner + "siemens.json");
 
             form = Pruefstand.NeuesForm(ordner);

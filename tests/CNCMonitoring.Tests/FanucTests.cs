@@ -9,15 +9,13 @@ namespace CNCMonitoring.Tests
     /// </summary>
     public class FanucTests
     {
-        // The sample CNC file in stubs/, seen from tests/CNCMonitoring.Tests/bin/Debug/net48/.
-        private static readonly string Beispiel = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/fanuc-standin.json");
         private readonly string ordner = Pruefstand.NeuerOrdner();
         private readonly string cncDatei;
 
         public FanucTests()
         {
             cncDatei = ordner + "fanuc.json";
-            File.Copy(Beispiel, cncDatei);
+            File.Copy(Pruefstand.Stubs + "fanuc-standin.json", cncDatei);
             Environment.SetEnvironmentVariable("FANUC_STANDIN", cncDatei);
             // The handle is static; a form disposed while running would leave it to the next test.
             Form1.FlibHndl = 0;
@@ -117,7 +115,7 @@ namespace CNCMonitoring.Tests
                 Assert.Equal(("***", "***", "0%"), (Programm(form), Pruefstand.Text(form, "lblFanucDowntime"), Anzeige(form, "CPBSpindle").Text));
                 Assert.Equal(0, (int)Form1.FlibHndl);
 
-                File.Copy(Beispiel, cncDatei);
+                File.Copy(Pruefstand.Stubs + "fanuc-standin.json", cncDatei);
                 Assert.True(Pruefstand.Warte(() => Programm(form) == "O1234"));
                 Assert.NotEqual("***", Pruefstand.Text(form, "lblDetailY"));
             }

@@ -11,6 +11,10 @@ namespace CNCMonitoring.Tests
     /// </summary>
     internal static class Pruefstand
     {
+        // The repository's stubs/ folder (sample CNC and PLC files), seen from
+        // tests/CNCMonitoring.Tests/bin/Debug/net48/.
+        public static readonly string Stubs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/");
+
         public static string NeuerOrdner()
         {
             string pfad = Path.Combine(Path.GetTempPath(), "cncmo-" + Guid.NewGuid().ToString("N")) + "/";

@@ -15,7 +15,7 @@ namespace CNCMonitoring.Tests
         public SiemensTests()
         {
             plcDatei = ordner + "siemens.json";
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/siemens-standin.json"), plcDatei);
+            File.Copy(Pruefstand.Stubs + "siemens-standin.json", plcDatei);
             Environment.SetEnvironmentVariable("SIEMENS_STANDIN", plcDatei);
         }
 

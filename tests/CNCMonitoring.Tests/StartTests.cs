@@ -93,9 +93,8 @@ namespace CNCMonitoring.Tests
         [Fact]
         public void Schliessen_TrenntPlcUndGibtFocasHandleFrei()
         {
-            string stubs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/");
-            Environment.SetEnvironmentVariable("FANUC_STANDIN", stubs + "fanuc-standin.json");
-            Environment.SetEnvironmentVariable("SIEMENS_STANDIN", stubs + "siemens-standin.json");
+            Environment.SetEnvironmentVariable("FANUC_STANDIN", Pruefstand.Stubs + "fanuc-standin.json");
+            Environment.SetEnvironmentVariable("SIEMENS_STANDIN", Pruefstand.Stubs + "siemens-standin.json");
             Form1.FlibHndl = 0;
             Form1 form = Pruefstand.NeuesForm();
             Pruefstand.Feld<TextBox>(form, "iPAddressTextBox").Text = "127.0.0.1";
