@@ -22,7 +22,7 @@ namespace CNCMonitoring
                     short verbunden = Focas1.cnc_allclibhndl3(iPAddressTextBox.Text, Convert.ToUInt16(portTextBox.Text), Convert.ToInt32(timeoutTextBox.Text), out FlibHndl);
                     if (verbunden != 0)
                     {
-                        FanucVerbindungTrennen(verbunden, "No connection to the controller " + iPAddressTextBox.Text + ":" + portTextBox.Text);
+                        FanucVerbindungTrennen("Error in FOCAS: " + verbunden, "No connection to the controller " + iPAddressTextBox.Text + ":" + portTextBox.Text);
                         return;
                     }
                     lblDetailY.Text = FlibHndl.ToString();
@@ -35,7 +35,7 @@ namespace CNCMonitoring
                 short status = Focas1.cnc_statinfo(FlibHndl, odbst);
                 if (status == (short)Code.EW_SOCKET)
                 {
-                    FanucVerbindungTrennen(status, "Lost connection to the controller!");
+                    FanucVerbindungTrennen("Error in FOCAS: " + status, "Lost connection to the controller!");
                     return;
                 }
                 // Cleared on every connected tick, so they show only what went wrong in this one.
@@ -89,6 +89,12 @@ namespace CNCMonitoring
                     ProduktionsdatenAktual = 0;
                 }
             }
+            catch (Exception ex)
+            {
+                // As in TimerClock, an error (a setting that is no number, a bad signal row) ends
+                // this tick, not the program; the next tick connects again.
+                FanucVerbindungTrennen(ex.Message, "");
+            }
             finally
             {
                 lblVersionInfo.Text = stoppuhr.ElapsedMilliseconds.ToString();
@@ -132,13 +138,13 @@ namespace CNCMonitoring
         }
 
         /// <summary>
-        /// Shows the FOCAS code and why there is no connection, puts the placeholders back and
-        /// drops the handle, so the next tick connects again.
+        /// Shows the error and why there is no connection, puts the placeholders back and drops
+        /// the handle, so the next tick connects again.
         /// </summary>
-        private void FanucVerbindungTrennen(short code, string meldung)
+        private void FanucVerbindungTrennen(string fehler, string meldung)
         {
             FanucLabelsZuruck();
-            lblVarLabel13.Text = "Error in FOCAS: " + code;
+            lblVarLabel13.Text = fehler;
             lblMpiStatus.Text = meldung;
             if (FlibHndl != 0)
                 Focas1.cnc_freelibhndl(FlibHndl);

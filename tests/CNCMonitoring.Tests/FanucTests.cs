@@ -122,6 +122,21 @@ namespace CNCMonitoring.Tests
         }
 
         [Fact]
+        public void Tick_FehlerInEinstellung_ZeigtMeldungUndVerbindetDanach()
+        {
+            using (Form1 form = Starten())
+            {
+                Pruefstand.Feld<TextBox>(form, "portTextBox").Text = "";
+                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblVarLabel13").Contains("format")));
+                Assert.Equal(0, (int)Form1.FlibHndl);
+
+                Pruefstand.Feld<TextBox>(form, "portTextBox").Text = "8193";
+                Assert.True(Pruefstand.Warte(() => Programm(form) == "O1234"));
+                Assert.Equal("", Pruefstand.Text(form, "lblVarLabel13"));
+            }
+        }
+
+        [Fact]
         public void PmcBytes_OverrideInvertiertStatusNurAktivUnbekannterBereich()
         {
             // G12 = 0 is the highest feed override; the gauges stop at their Maximum.
