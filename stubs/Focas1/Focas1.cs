@@ -15,20 +15,16 @@ public class Focas1
     // Status information (cnc_statinfo).
     public class ODBST
     {
-        public short hdck, tmmode;
         public short aut;        // 0 MDI, 1 MEM, 3 EDIT, 4 HND, 5 JOG, ...
         public short run;        // 0 reset, 1 stop, 2 hold, 3 start
-        public short motion, mstb;
         public short emergency;  // 0 off, 1 emergency, 2 reset, 3 wait
-        public short alarm, edit;
     }
 
     // One element of ODBSPEED: actual feed or spindle speed.
     public class SPEEDELM
     {
         public int data;
-        public short dec, unit, disp;
-        public byte name, suff;
+        public byte name;
     }
 
     // Actual feed rate and spindle speed (cnc_rdspeed).
@@ -42,7 +38,6 @@ public class Focas1
     public class ODBEXEPRG
     {
         public char[] name = new char[36];
-        public int o_num;
     }
 
     // Sequence number (cnc_rdseqnum).
@@ -54,21 +49,18 @@ public class Focas1
     // Parameter value (cnc_rdparam).
     public class IODBPSD
     {
-        public short datano, type;
         public IODBPSD_U u = new IODBPSD_U();
     }
 
-    // Union part of IODBPSD: all members carry the same value here.
+    // Union part of IODBPSD, as a whole number.
     public class IODBPSD_U
     {
-        public byte cdata;
-        public int idata, ldata;
+        public int idata;
     }
 
     // Custom macro variable (cnc_rdmacro): value = mcr_val / 10^dec_val.
     public class ODBM
     {
-        public short datano, dummy;
         public int mcr_val;
         public short dec_val;    // -1 with mcr_val 0 means "vacant"
     }
@@ -79,12 +71,9 @@ public class Focas1
         public int minute, msec;
     }
 
-    // PMC byte range as the real library lays it out.
+    // PMC byte range. The program creates one but reads through pmc_rdpmcrng's byte buffer.
     public class IODBPMC0
     {
-        public short type_a, type_d;
-        public ushort datano_s, datano_e;
-        public byte[] cdata = new byte[5];
     }
 
     // ---- Stand-in state ----
@@ -202,11 +191,7 @@ public class Focas1
     private static void FillSpeed(JsonObject? node, SPEEDELM element)
     {
         element.data = (int)Num(node?["data"]);
-        element.dec = (short)Num(node?["dec"]);
-        element.unit = (short)Num(node?["unit"]);
-        element.disp = (short)Num(node?["disp"]);
         element.name = Letter(node?["name"]);
-        element.suff = Letter(node?["suff"]);
     }
 
     /// <summary>
@@ -242,15 +227,9 @@ public class Focas1
         return Read(FlibHndl, cnc =>
         {
             var status = cnc["status"] as JsonObject;
-            a.hdck = (short)Num(status?["hdck"]);
-            a.tmmode = (short)Num(status?["tmmode"]);
             a.aut = (short)Num(status?["aut"]);
             a.run = (short)Num(status?["run"]);
-            a.motion = (short)Num(status?["motion"]);
-            a.mstb = (short)Num(status?["mstb"]);
             a.emergency = (short)Num(status?["emergency"]);
-            a.alarm = (short)Num(status?["alarm"]);
-            a.edit = (short)Num(status?["edit"]);
             return Code.EW_OK;
         });
     }
@@ -274,11 +253,7 @@ public class Focas1
     {
         return Read(FlibHndl, cnc =>
         {
-            string name = Text(cnc["program"]);
-            CopyText(name, a.name);
-            // "O1234" is program number 1234; other names have no O number.
-            a.o_num = name.Length > 1 && name[0] == 'O'
-                && int.TryParse(name.Substring(1), NumberStyles.None, CultureInfo.InvariantCulture, out int number) ? number : 0;
+            CopyText(Text(cnc["program"]), a.name);
             return Code.EW_OK;
         });
     }
@@ -337,12 +312,7 @@ public class Focas1
             var node = Entry(cnc, "parameters", number);
             if (node == null)
                 return Code.EW_NUMBER;
-            long value = Num(node);
-            a.datano = number;
-            a.type = axis;
-            a.u.cdata = (byte)value;
-            a.u.idata = (int)value;
-            a.u.ldata = (int)value;
+            a.u.idata = (int)Num(node);
             return Code.EW_OK;
         });
     }
@@ -395,8 +365,6 @@ public class Focas1
             // A macro is {"value", "decimals"} or a plain whole number.
             var node = Entry(cnc, "macros", number);
             var macro = node as JsonObject;
-            a.datano = number;
-            a.dummy = 0;
             a.mcr_val = (int)Num(macro != null ? macro["value"] : node);
             a.dec_val = node == null ? (short)-1 : (short)Num(macro?["decimals"]);
             return Code.EW_OK;
