@@ -22,8 +22,7 @@ namespace CNCMonitoring
         private const int SiemensAlarmWort = 4;
         private const int SiemensProgrammByte = 16;
         private const int SiemensProgrammLaenge = 24;
-        // The bits of DBB1. The sample PLC (stubs/siemens-standin.json) holds 3: NC start and
-        // feed start on, so a machine running in automatic.
+        // The bits of DBB1.
         private const int BitNcStart = 0x01;
         private const int BitVorschubStart = 0x02;
         private const int BitNotAus = 0x04;

@@ -447,8 +447,8 @@ namespace CNCMonitoring
             {
                 webPath = @"c:\xampp\htdocs\";
             }
-            // Where neither exists (another web server, or no drive letters at all), the
-            // environment variable CNCMONITORING_WEBPATH names the web root instead.
+            // When the environment variable CNCMONITORING_WEBPATH is set, it names the web root
+            // instead of either (another web server, or no drive letters at all).
             webPath = Environment.GetEnvironmentVariable("CNCMONITORING_WEBPATH") ?? webPath;
             // WMI query on the motherboard. When there are several rows, the last SerialNumber
             // read is the one left in BoardSeriennummer.
