@@ -275,7 +275,7 @@ namespace CNCMonitoring
                 webversion = newwebversion;
                 prmSchreibenvorgabe();
             }
-            catch (Win32Exception ex)
+            catch (Exception ex)
             {
                 if (File.Exists(@"c:\Apache24\bin\httpd.exe"))
                 {

@@ -22,7 +22,8 @@ namespace CNCMonitoring
                 {
                     File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TL\\CNCMoUpdateNet.json");
                 }
-                if (NetworkInterface.GetIsNetworkAvailable() && new Ping().Send("google.com", 500).Status == IPStatus.Success)
+                using Ping ping = new Ping();
+                if (NetworkInterface.GetIsNetworkAvailable() && ping.Send("google.com", 500).Status == IPStatus.Success)
                 {
                     LicenseChecker DownloadVersionJson = new LicenseChecker();
                     await DownloadVersionJson.DownloadFileAsync(DownLoadVersionJson,
@@ -101,6 +102,10 @@ namespace CNCMonitoring
             {
                 lblMpiError.Text = "Download failed.\r\n" + ex.Message;
                 lblStartInfo3.Visible = false;
+                // Without all three files neither the web update nor the updater may run.
+                timerUpdate.Interval = timerShort;
+                timerSiemens.Interval = timerShort;
+                return;
             }
 
             if (webversion != newwebversion)

@@ -39,8 +39,7 @@ namespace CNCMonitoring.Tests
             server.Close();
         }
 
-        [Fact]
-        public void StartUpdate_LaedtUndEntpacktDieWebDateien()
+        private void UpdateDateien()
         {
             MemoryStream zip = new MemoryStream();
             using (ZipArchive archiv = new ZipArchive(zip, ZipArchiveMode.Create, true))
@@ -49,10 +48,18 @@ namespace CNCMonitoring.Tests
                     w.Write("<html>neu</html>");
                 using (StreamWriter w = new StreamWriter(archiv.CreateEntry("static/app.js").Open()))
                     w.Write("// neu");
+                using (StreamWriter w = new StreamWriter(archiv.CreateEntry("css/site.css").Open()))
+                    w.Write("/* neu */");
             }
             dateien["/web.zip"] = zip.ToArray();
             dateien["/program.zip"] = zip.ToArray();
             dateien["/UpdateNet.exe"] = new byte[] { 77, 90 };
+        }
+
+        [Fact]
+        public void StartUpdate_LaedtUndEntpacktDieWebDateien()
+        {
+            UpdateDateien();
 
             string web = Pruefstand.NeuerOrdner();
             File.WriteAllText(web + "index.html", "<html>alt</html>");
@@ -77,13 +84,19 @@ namespace CNCMonitoring.Tests
             }
         }
 
+        /// <summary>
+        /// A failed download ends the update: the web files stay where they are.
+        /// </summary>
         [Fact]
-        public void StartUpdate_Fehler404_ZeigtDownloadFailed()
+        public void StartUpdate_Fehler404_ZeigtDownloadFailedUndLaesstWebDateien()
         {
-            using (Form1 form = Pruefstand.NeuesForm())
+            string web = Pruefstand.NeuerOrdner();
+            File.WriteAllText(web + "index.html", "<html>alt</html>");
+            using (Form1 form = Pruefstand.NeuesForm(web))
             {
                 form.DownLoadProgram = basis + "fehlt.zip";
-                form.webversion = form.newwebversion = "1.0";
+                form.webversion = "1.0";
+                form.newwebversion = "1.1";
                 form.newversion = form.version;
                 Button start = Pruefstand.Feld<Button>(form, "btnRegister");
                 start.Visible = true;
@@ -91,6 +104,39 @@ namespace CNCMonitoring.Tests
 
                 Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblMpiError").StartsWith("Download failed."), 10000));
                 Assert.Contains("404", Pruefstand.Text(form, "lblMpiError"));
+                Pruefstand.Warte(() => false, 300);
+                Assert.Equal("<html>alt</html>", File.ReadAllText(web + "index.html"));
+                Assert.False(Directory.Exists(web + "_old"));
+                Assert.Equal("1.0", form.webversion);
+            }
+        }
+
+        /// <summary>
+        /// A web file that cannot be written (still open elsewhere) ends the web update with its
+        /// message.
+        /// </summary>
+        [Fact]
+        public void StartUpdate_WebDateiGesperrt_ZeigtUpdateFailed()
+        {
+            UpdateDateien();
+            string web = Pruefstand.NeuerOrdner();
+            Directory.CreateDirectory(web + "css");
+            File.WriteAllText(web + "css/site.css", "/* alt */");
+            using (Form1 form = Pruefstand.NeuesForm(web))
+            using (new FileStream(web + "css/site.css", FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                form.DownLoadWeb = basis + "web.zip";
+                form.DownLoadProgram = basis + "program.zip";
+                form.UpdateFileDownload = basis + "UpdateNet.exe";
+                form.webversion = "1.0";
+                form.newwebversion = "1.1";
+                form.newversion = form.version;
+                Button start = Pruefstand.Feld<Button>(form, "btnRegister");
+                start.Visible = true;
+                start.PerformClick();
+
+                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblMpiError").StartsWith("Update failed."), 10000), Pruefstand.Text(form, "lblMpiError"));
+                Assert.Equal("1.0", form.webversion);
             }
         }
     }
