@@ -525,7 +525,7 @@ namespace CNCMonitoring
                 DirectorySecurity directorySecurity = new DirectorySecurity();
                 FileSystemAccessRule accessRule = new FileSystemAccessRule(
                     new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-                    FileSystemRights.FullControl,
+                    FileSystemRights.Write,
                     AccessControlType.Allow);
 
                 DirectoryInfo file = new DirectoryInfo(filename);
