@@ -805,6 +805,8 @@ namespace CNCMonitoring
             }
             if (txtTimeA.Text != "0")
                 emailTimers[0].Interval = int.Parse(txtTimeA.Text) * 1000;//set emailtimer 0 to textbox interval
+            else
+                emailTimers[0].Interval = 1;
         }
 
         private void FilterNumericKeyPress(object sender, KeyPressEventArgs e)
@@ -831,6 +833,8 @@ namespace CNCMonitoring
             }
             if (txtTimeH.Text != "0")
                 emailTimers[1].Interval = int.Parse(txtTimeH.Text) * 1000;
+            else
+                emailTimers[1].Interval = 1;
         }
 
         private void ZeroIfEmptyDelayBox2(object sender, EventArgs e)
@@ -849,6 +853,8 @@ namespace CNCMonitoring
             }
             if (txtTimeG.Text != "0")
                 emailTimers[2].Interval = int.Parse(txtTimeG.Text) * 1000;
+            else
+                emailTimers[2].Interval = 1;
         }
 
         private void ZeroIfEmptyDelayBox3(object sender, EventArgs e)
@@ -867,6 +873,8 @@ namespace CNCMonitoring
             }
             if (txtTimeF.Text != "0")
                 emailTimers[3].Interval = int.Parse(txtTimeF.Text) * 1000;
+            else
+                emailTimers[3].Interval = 1;
         }
 
         private void ZeroIfEmptyDelayBox4(object sender, EventArgs e)
@@ -885,6 +893,8 @@ namespace CNCMonitoring
             }
             if (txtTimeE.Text != "0")
                 emailTimers[4].Interval = int.Parse(txtTimeE.Text) * 1000;
+            else
+                emailTimers[4].Interval = 1;
         }
 
         private void ZeroIfEmptyDelayBox5(object sender, EventArgs e)
@@ -903,6 +913,8 @@ namespace CNCMonitoring
             }
             if (txtTimeD.Text != "0")
                 emailTimers[5].Interval = int.Parse(txtTimeD.Text) * 1000;
+            else
+                emailTimers[5].Interval = 1;
         }
 
         private void ZeroIfEmptyDelayBox6(object sender, EventArgs e)
@@ -921,6 +933,8 @@ namespace CNCMonitoring
             }
             if (txtTimeC.Text != "0")
                 emailTimers[6].Interval = int.Parse(txtTimeC.Text) * 1000;
+            else
+                emailTimers[6].Interval = 1;
         }
 
         private void ZeroIfEmptyPlainBox2(object sender, EventArgs e)

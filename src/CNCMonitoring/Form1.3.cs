@@ -30,6 +30,10 @@ namespace CNCMonitoring
             {
                 emailTimers[7].Interval = int.Parse(emailIntervalTextBox.Text) * 1000;
             }
+            else
+            {
+                emailTimers[7].Interval = 1;
+            }
             
         }
 
@@ -153,7 +157,7 @@ namespace CNCMonitoring
 
         private void ValidateEmailFrom(object sender, EventArgs e)
         {
-           Regex validEmailRegex = new Regex(@"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?");
+           Regex validEmailRegex = new Regex(@"^[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?$", RegexOptions.IgnoreCase);
 
             if (!validEmailRegex.IsMatch(emailFromTextBox.Text))
             {
@@ -163,7 +167,7 @@ namespace CNCMonitoring
 
         private void ValidateEmailTo(object sender, EventArgs e)
         {
-            Regex validEmailRegex = new Regex(@"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?");
+            Regex validEmailRegex = new Regex(@"^[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?$", RegexOptions.IgnoreCase);
 
             if (!validEmailRegex.IsMatch(emailToTextBox.Text))
             {
@@ -263,7 +267,8 @@ namespace CNCMonitoring
                             process.WaitForExit();
                         }
                         Thread.Sleep(200);
-                        if (new ServiceController("Apache2.4").Status == ServiceControllerStatus.Running)
+                        using ServiceController apache = new ServiceController("Apache2.4");
+                        if (apache.Status == ServiceControllerStatus.Running)
                             break;
                         if (i >= 2)
                         {

@@ -504,9 +504,9 @@ namespace CNCMonitoring
             StartPosition = FormStartPosition.CenterScreen;
             using (RegistryKey key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full\"))
             {
-                // Reads the Release value of the .NET Framework 4 setup key. A missing value
+                // Reads the Release value of the .NET Framework 4 setup key. A missing key or value
                 // converts to 0, which is below the threshold, so the program exits.
-                if ((Convert.ToInt32(key.GetValue("Release")) < 461808))
+                if ((Convert.ToInt32(key?.GetValue("Release")) < 461808))
                 {
                     MessageBox.Show("Please install dot net 5 or higher");
                     Environment.Exit(1);
@@ -596,7 +596,8 @@ namespace CNCMonitoring
                         if (File.Exists(Application.StartupPath + @"\dokuMonitoringSW_g.pdf"))
                         {
                             Process.Start(new ProcessStartInfo(Application.StartupPath + @"\dokuMonitoringSW_g.pdf") { UseShellExecute = true });
-                            Process.Start(new ProcessStartInfo(Application.StartupPath + @"\dokuMonitoringSW_e.pdf") { UseShellExecute = true });
+                            if (File.Exists(Application.StartupPath + @"\dokuMonitoringSW_e.pdf"))
+                                Process.Start(new ProcessStartInfo(Application.StartupPath + @"\dokuMonitoringSW_e.pdf") { UseShellExecute = true });
                         }
                         break;
                 }
@@ -638,7 +639,7 @@ namespace CNCMonitoring
             tipp.SetToolTip(txtMessageB, "Message that will be sent");
             tipp.SetToolTip(txtMessageD, "Message that will be sent");
             tipp.SetToolTip(txtMessageF, "Message that will be sent");
-            tipp.SetToolTip(txtMessageF, "Message that will be sent");
+            tipp.SetToolTip(txtMessageC, "Message that will be sent");
 
             // Some windows have no system menu. In that case FromForm throws NoSystemMenuException
             // and the custom entries are just left out.
