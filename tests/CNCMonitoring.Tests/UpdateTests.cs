@@ -56,6 +56,24 @@ namespace CNCMonitoring.Tests
             dateien["/UpdateNet.exe"] = new byte[] { 77, 90 };
         }
 
+        /// <summary>
+        /// Points the three downloads at the test server, offers web version 1.1 over 1.0 and
+        /// presses "Start update".
+        /// </summary>
+        private Button StarteUpdate(Form1 form, string programm)
+        {
+            form.DownLoadWeb = basis + "web.zip";
+            form.DownLoadProgram = basis + programm;
+            form.UpdateFileDownload = basis + "UpdateNet.exe";
+            form.webversion = "1.0";
+            form.newwebversion = "1.1";
+            form.newversion = form.version;
+            Button start = Pruefstand.Feld<Button>(form, "btnRegister");
+            start.Visible = true;
+            start.PerformClick();
+            return start;
+        }
+
         [Fact]
         public void StartUpdate_LaedtUndEntpacktDieWebDateien()
         {
@@ -65,15 +83,7 @@ namespace CNCMonitoring.Tests
             File.WriteAllText(web + "index.html", "<html>alt</html>");
             using (Form1 form = Pruefstand.NeuesForm(web))
             {
-                form.DownLoadWeb = basis + "web.zip";
-                form.DownLoadProgram = basis + "program.zip";
-                form.UpdateFileDownload = basis + "UpdateNet.exe";
-                form.webversion = "1.0";
-                form.newwebversion = "1.1";
-                form.newversion = form.version;
-                Button start = Pruefstand.Feld<Button>(form, "btnRegister");
-                start.Visible = true;
-                start.PerformClick();
+                Button start = StarteUpdate(form, "program.zip");
 
                 Assert.True(Pruefstand.Warte(() => form.webversion == "1.1", 10000), Pruefstand.Text(form, "lblMpiError"));
                 Assert.Equal("<html>neu</html>", File.ReadAllText(web + "index.html"));
@@ -94,13 +104,7 @@ namespace CNCMonitoring.Tests
             File.WriteAllText(web + "index.html", "<html>alt</html>");
             using (Form1 form = Pruefstand.NeuesForm(web))
             {
-                form.DownLoadProgram = basis + "fehlt.zip";
-                form.webversion = "1.0";
-                form.newwebversion = "1.1";
-                form.newversion = form.version;
-                Button start = Pruefstand.Feld<Button>(form, "btnRegister");
-                start.Visible = true;
-                start.PerformClick();
+                StarteUpdate(form, "fehlt.zip");
 
                 Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblMpiError").StartsWith("Download failed."), 10000));
                 Assert.Contains("404", Pruefstand.Text(form, "lblMpiError"));
@@ -125,15 +129,7 @@ namespace CNCMonitoring.Tests
             using (Form1 form = Pruefstand.NeuesForm(web))
             using (new FileStream(web + "css/site.css", FileMode.Open, FileAccess.Read, FileShare.None))
             {
-                form.DownLoadWeb = basis + "web.zip";
-                form.DownLoadProgram = basis + "program.zip";
-                form.UpdateFileDownload = basis + "UpdateNet.exe";
-                form.webversion = "1.0";
-                form.newwebversion = "1.1";
-                form.newversion = form.version;
-                Button start = Pruefstand.Feld<Button>(form, "btnRegister");
-                start.Visible = true;
-                start.PerformClick();
+                StarteUpdate(form, "program.zip");
 
                 Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblMpiError").StartsWith("Update failed."), 10000), Pruefstand.Text(form, "lblMpiError"));
                 Assert.Equal("1.0", form.webversion);
