@@ -303,7 +303,7 @@ namespace CNCMonitoring
             btnClose.TabIndex = 100;
             btnClose.Text = "Save parameters";
             btnClose.UseVisualStyleBackColor = true;
-            btnClose.Click += Exit_Click;
+            btnClose.Click += JsonSchreiben;
             // 
             // grpMachine
             // 
@@ -3146,7 +3146,7 @@ namespace CNCMonitoring
             btnRegister.Text = "Start update";
             btnRegister.UseVisualStyleBackColor = false;
             btnRegister.Visible = false;
-            btnRegister.Click += OnDiagnosticsClick;
+            btnRegister.Click += OnStartUpdateClick;
             // 
             // lblTrialDays
             // 
@@ -3269,7 +3269,7 @@ namespace CNCMonitoring
             MinimumSize = new Size(941, 686);
             Name = "Form1";
             Text = "CNC-Monitoring";
-            FormClosing += Form1_FormClosing1;
+            FormClosing += Form1_FormClosing;
             Load += Form1_Load;
             Shown += Form1_Shown;
             grpMachine.ResumeLayout(false);

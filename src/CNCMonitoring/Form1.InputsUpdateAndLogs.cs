@@ -177,7 +177,7 @@ namespace CNCMonitoring
 
         private void OnStartWebUpdateClick(object sender, EventArgs e)
         {
-            button2_ClickAsync(sender, e);
+            StartWebUpdate();
         }
 
         private void UpdateWebFiles()

@@ -13,7 +13,7 @@ namespace CNCMonitoring
 
     {
         //---------------------------------------------------------------------------
-        async private void button2_ClickAsync(object sender, EventArgs e)
+        private async void StartWebUpdate()
         {
 
             try
@@ -68,13 +68,13 @@ namespace CNCMonitoring
         }
 
         //---------------------------------------------------------------------------
-        private void OnDiagnosticsClick(object sender, EventArgs e)
+        private void OnStartUpdateClick(object sender, EventArgs e)
         {
-            Force();
+            RunUpdate();
         }
 
         //---------------------------------------------------------------------------
-        private async void Force()
+        private async void RunUpdate()
         {
             lblStartInfo3.Visible = true;
             timerUpdate.Interval = timerLong;

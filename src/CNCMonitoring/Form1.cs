@@ -716,11 +716,11 @@ namespace CNCMonitoring
                 }
             }
 
-            button2_ClickAsync(sender, e);
+            StartWebUpdate();
 
         }
 
-        private void Form1_FormClosing1(object sender, FormClosingEventArgs e)
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cleared first, so code that reads SiemensConnected stops treating the PLC as
             // connected while it is being shut down.
@@ -744,7 +744,7 @@ namespace CNCMonitoring
 
         }
 
-        private void Exit_Click(object sender, EventArgs e)
+        private void JsonSchreiben(object sender, EventArgs e)
         {
             // Only saves the settings. The window is not closed here.
             prmSchreibenvorgabe();
