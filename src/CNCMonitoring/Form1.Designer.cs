@@ -66,19 +66,19 @@ namespace CNCMonitoring
             lblSiemensVar1 = new Label();
             siemensMacroVariableTextBox = new TextBox();
             lblTrialNote3 = new Label();
-            txtTrialKey = new TextBox();
+            txtSiemensPartcounter = new TextBox();
             lblEmailSignal = new Label();
-            txtEmailSignal1 = new TextBox();
-            txtEmailSignal2 = new TextBox();
-            txtEmailSignal3 = new TextBox();
-            txtEmailSignal4 = new TextBox();
-            txtEmailSignal5 = new TextBox();
-            txtEmailSignal6 = new TextBox();
-            txtEmailSignal7 = new TextBox();
-            txtEmailSignal8 = new TextBox();
-            txtEmailDelay = new TextBox();
-            txtEmailRecipient = new TextBox();
-            comboEmailFunction = new ComboBox();
+            TextSiemensVar8 = new TextBox();
+            TextSiemensVar10 = new TextBox();
+            TextSiemensVar1 = new TextBox();
+            TextSiemensVar9 = new TextBox();
+            TextSiemensVar2 = new TextBox();
+            TextSiemensVar3 = new TextBox();
+            TextSiemensVar7 = new TextBox();
+            TextSiemensVar4 = new TextBox();
+            TextSiemensVar6 = new TextBox();
+            TextSiemensVar5 = new TextBox();
+            comboSiemensVarFormat = new ComboBox();
             tabControlMain = new TabControl();
             tabPageFanuc = new TabPage();
             grpSiemensVars = new GroupBox();
@@ -775,19 +775,19 @@ namespace CNCMonitoring
             grpEmailSignals.Controls.Add(lblSiemensVar1);
             grpEmailSignals.Controls.Add(siemensMacroVariableTextBox);
             grpEmailSignals.Controls.Add(lblTrialNote3);
-            grpEmailSignals.Controls.Add(txtTrialKey);
+            grpEmailSignals.Controls.Add(txtSiemensPartcounter);
             grpEmailSignals.Controls.Add(lblEmailSignal);
-            grpEmailSignals.Controls.Add(txtEmailSignal1);
-            grpEmailSignals.Controls.Add(txtEmailSignal2);
-            grpEmailSignals.Controls.Add(txtEmailSignal3);
-            grpEmailSignals.Controls.Add(txtEmailSignal4);
-            grpEmailSignals.Controls.Add(txtEmailSignal5);
-            grpEmailSignals.Controls.Add(txtEmailSignal6);
-            grpEmailSignals.Controls.Add(txtEmailSignal7);
-            grpEmailSignals.Controls.Add(txtEmailSignal8);
-            grpEmailSignals.Controls.Add(txtEmailDelay);
-            grpEmailSignals.Controls.Add(txtEmailRecipient);
-            grpEmailSignals.Controls.Add(comboEmailFunction);
+            grpEmailSignals.Controls.Add(TextSiemensVar8);
+            grpEmailSignals.Controls.Add(TextSiemensVar10);
+            grpEmailSignals.Controls.Add(TextSiemensVar1);
+            grpEmailSignals.Controls.Add(TextSiemensVar9);
+            grpEmailSignals.Controls.Add(TextSiemensVar2);
+            grpEmailSignals.Controls.Add(TextSiemensVar3);
+            grpEmailSignals.Controls.Add(TextSiemensVar7);
+            grpEmailSignals.Controls.Add(TextSiemensVar4);
+            grpEmailSignals.Controls.Add(TextSiemensVar6);
+            grpEmailSignals.Controls.Add(TextSiemensVar5);
+            grpEmailSignals.Controls.Add(comboSiemensVarFormat);
             grpEmailSignals.Location = new Point(157, 200);
             grpEmailSignals.Name = "groupBoxSiemensOtherSettings";
             grpEmailSignals.Size = new Size(185, 155);
@@ -843,14 +843,14 @@ namespace CNCMonitoring
             lblTrialNote3.TabIndex = 67;
             lblTrialNote3.Text = "Partcounter:";
             // 
-            // txtTrialKey
+            // txtSiemensPartcounter
             // 
-            txtTrialKey.BorderStyle = BorderStyle.None;
-            txtTrialKey.Location = new Point(97, 106);
-            txtTrialKey.Name = "txtSiemensPartcounter";
-            txtTrialKey.Size = new Size(85, 13);
-            txtTrialKey.TabIndex = 66;
-            txtTrialKey.Text = "DB94.DBD35";
+            txtSiemensPartcounter.BorderStyle = BorderStyle.None;
+            txtSiemensPartcounter.Location = new Point(97, 106);
+            txtSiemensPartcounter.Name = "txtSiemensPartcounter";
+            txtSiemensPartcounter.Size = new Size(85, 13);
+            txtSiemensPartcounter.TabIndex = 66;
+            txtSiemensPartcounter.Text = "DB94.DBD35";
             // 
             // lblEmailSignal
             // 
@@ -862,107 +862,107 @@ namespace CNCMonitoring
             lblEmailSignal.TabIndex = 66;
             lblEmailSignal.Text = "Format:";
             // 
-            // txtEmailSignal1
+            // TextSiemensVar8
             // 
-            txtEmailSignal1.BorderStyle = BorderStyle.None;
-            txtEmailSignal1.Location = new Point(97, 64);
-            txtEmailSignal1.Name = "TextSiemensVar8";
-            txtEmailSignal1.Size = new Size(85, 13);
-            txtEmailSignal1.TabIndex = 63;
-            txtEmailSignal1.Text = "EB1";
+            TextSiemensVar8.BorderStyle = BorderStyle.None;
+            TextSiemensVar8.Location = new Point(97, 64);
+            TextSiemensVar8.Name = "TextSiemensVar8";
+            TextSiemensVar8.Size = new Size(85, 13);
+            TextSiemensVar8.TabIndex = 63;
+            TextSiemensVar8.Text = "EB1";
             // 
-            // txtEmailSignal2
+            // TextSiemensVar10
             // 
-            txtEmailSignal2.BorderStyle = BorderStyle.None;
-            txtEmailSignal2.Location = new Point(97, 92);
-            txtEmailSignal2.Name = "TextSiemensVar10";
-            txtEmailSignal2.Size = new Size(85, 13);
-            txtEmailSignal2.TabIndex = 65;
-            txtEmailSignal2.Text = "AB1";
+            TextSiemensVar10.BorderStyle = BorderStyle.None;
+            TextSiemensVar10.Location = new Point(97, 92);
+            TextSiemensVar10.Name = "TextSiemensVar10";
+            TextSiemensVar10.Size = new Size(85, 13);
+            TextSiemensVar10.TabIndex = 65;
+            TextSiemensVar10.Text = "AB1";
             // 
-            // txtEmailSignal3
+            // TextSiemensVar1
             // 
-            txtEmailSignal3.BorderStyle = BorderStyle.None;
-            txtEmailSignal3.Location = new Point(9, 36);
-            txtEmailSignal3.Name = "TextSiemensVar1";
-            txtEmailSignal3.Size = new Size(85, 13);
-            txtEmailSignal3.TabIndex = 11;
-            txtEmailSignal3.Text = "DB20.DBB20";
+            TextSiemensVar1.BorderStyle = BorderStyle.None;
+            TextSiemensVar1.Location = new Point(9, 36);
+            TextSiemensVar1.Name = "TextSiemensVar1";
+            TextSiemensVar1.Size = new Size(85, 13);
+            TextSiemensVar1.TabIndex = 11;
+            TextSiemensVar1.Text = "DB20.DBB20";
             // 
-            // txtEmailSignal4
+            // TextSiemensVar9
             // 
-            txtEmailSignal4.BorderStyle = BorderStyle.None;
-            txtEmailSignal4.Location = new Point(97, 78);
-            txtEmailSignal4.Name = "TextSiemensVar9";
-            txtEmailSignal4.Size = new Size(85, 13);
-            txtEmailSignal4.TabIndex = 64;
-            txtEmailSignal4.Text = "E1.6";
+            TextSiemensVar9.BorderStyle = BorderStyle.None;
+            TextSiemensVar9.Location = new Point(97, 78);
+            TextSiemensVar9.Name = "TextSiemensVar9";
+            TextSiemensVar9.Size = new Size(85, 13);
+            TextSiemensVar9.TabIndex = 64;
+            TextSiemensVar9.Text = "E1.6";
             // 
-            // txtEmailSignal5
+            // TextSiemensVar2
             // 
-            txtEmailSignal5.BorderStyle = BorderStyle.None;
-            txtEmailSignal5.Location = new Point(9, 50);
-            txtEmailSignal5.Name = "TextSiemensVar2";
-            txtEmailSignal5.Size = new Size(85, 13);
-            txtEmailSignal5.TabIndex = 12;
-            txtEmailSignal5.Text = "MB0";
+            TextSiemensVar2.BorderStyle = BorderStyle.None;
+            TextSiemensVar2.Location = new Point(9, 50);
+            TextSiemensVar2.Name = "TextSiemensVar2";
+            TextSiemensVar2.Size = new Size(85, 13);
+            TextSiemensVar2.TabIndex = 12;
+            TextSiemensVar2.Text = "MB0";
             // 
-            // txtEmailSignal6
+            // TextSiemensVar3
             // 
-            txtEmailSignal6.BorderStyle = BorderStyle.None;
-            txtEmailSignal6.Location = new Point(9, 64);
-            txtEmailSignal6.Name = "TextSiemensVar3";
-            txtEmailSignal6.Size = new Size(85, 13);
-            txtEmailSignal6.TabIndex = 13;
-            txtEmailSignal6.Text = "EB0";
+            TextSiemensVar3.BorderStyle = BorderStyle.None;
+            TextSiemensVar3.Location = new Point(9, 64);
+            TextSiemensVar3.Name = "TextSiemensVar3";
+            TextSiemensVar3.Size = new Size(85, 13);
+            TextSiemensVar3.TabIndex = 13;
+            TextSiemensVar3.Text = "EB0";
             // 
-            // txtEmailSignal7
+            // TextSiemensVar7
             // 
-            txtEmailSignal7.BorderStyle = BorderStyle.None;
-            txtEmailSignal7.Location = new Point(97, 50);
-            txtEmailSignal7.Name = "TextSiemensVar7";
-            txtEmailSignal7.Size = new Size(85, 13);
-            txtEmailSignal7.TabIndex = 62;
-            txtEmailSignal7.Text = "MB1";
+            TextSiemensVar7.BorderStyle = BorderStyle.None;
+            TextSiemensVar7.Location = new Point(97, 50);
+            TextSiemensVar7.Name = "TextSiemensVar7";
+            TextSiemensVar7.Size = new Size(85, 13);
+            TextSiemensVar7.TabIndex = 62;
+            TextSiemensVar7.Text = "MB1";
             // 
-            // txtEmailSignal8
+            // TextSiemensVar4
             // 
-            txtEmailSignal8.BorderStyle = BorderStyle.None;
-            txtEmailSignal8.Location = new Point(9, 78);
-            txtEmailSignal8.Name = "TextSiemensVar4";
-            txtEmailSignal8.Size = new Size(85, 13);
-            txtEmailSignal8.TabIndex = 14;
-            txtEmailSignal8.Text = "E1.5";
+            TextSiemensVar4.BorderStyle = BorderStyle.None;
+            TextSiemensVar4.Location = new Point(9, 78);
+            TextSiemensVar4.Name = "TextSiemensVar4";
+            TextSiemensVar4.Size = new Size(85, 13);
+            TextSiemensVar4.TabIndex = 14;
+            TextSiemensVar4.Text = "E1.5";
             // 
-            // txtEmailDelay
+            // TextSiemensVar6
             // 
-            txtEmailDelay.BorderStyle = BorderStyle.None;
-            txtEmailDelay.Location = new Point(97, 36);
-            txtEmailDelay.Name = "TextSiemensVar6";
-            txtEmailDelay.Size = new Size(85, 13);
-            txtEmailDelay.TabIndex = 61;
-            txtEmailDelay.Text = "DB20.DBB21";
+            TextSiemensVar6.BorderStyle = BorderStyle.None;
+            TextSiemensVar6.Location = new Point(97, 36);
+            TextSiemensVar6.Name = "TextSiemensVar6";
+            TextSiemensVar6.Size = new Size(85, 13);
+            TextSiemensVar6.TabIndex = 61;
+            TextSiemensVar6.Text = "DB20.DBB21";
             // 
-            // txtEmailRecipient
+            // TextSiemensVar5
             // 
-            txtEmailRecipient.BorderStyle = BorderStyle.None;
-            txtEmailRecipient.Location = new Point(9, 92);
-            txtEmailRecipient.Name = "TextSiemensVar5";
-            txtEmailRecipient.Size = new Size(85, 13);
-            txtEmailRecipient.TabIndex = 15;
-            txtEmailRecipient.Text = "AB0";
+            TextSiemensVar5.BorderStyle = BorderStyle.None;
+            TextSiemensVar5.Location = new Point(9, 92);
+            TextSiemensVar5.Name = "TextSiemensVar5";
+            TextSiemensVar5.Size = new Size(85, 13);
+            TextSiemensVar5.TabIndex = 15;
+            TextSiemensVar5.Text = "AB0";
             // 
-            // comboEmailFunction
+            // comboSiemensVarFormat
             // 
-            comboEmailFunction.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboEmailFunction.FlatStyle = FlatStyle.Flat;
-            comboEmailFunction.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point);
-            comboEmailFunction.FormattingEnabled = true;
-            comboEmailFunction.Items.AddRange(new object[] { "Bin", "Dez", "Hex" });
-            comboEmailFunction.Location = new Point(95, 13);
-            comboEmailFunction.Name = "comboSiemensVarFormat";
-            comboEmailFunction.Size = new Size(48, 22);
-            comboEmailFunction.TabIndex = 10;
+            comboSiemensVarFormat.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboSiemensVarFormat.FlatStyle = FlatStyle.Flat;
+            comboSiemensVarFormat.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point);
+            comboSiemensVarFormat.FormattingEnabled = true;
+            comboSiemensVarFormat.Items.AddRange(new object[] { "Bin", "Dez", "Hex" });
+            comboSiemensVarFormat.Location = new Point(95, 13);
+            comboSiemensVarFormat.Name = "comboSiemensVarFormat";
+            comboSiemensVarFormat.Size = new Size(48, 22);
+            comboSiemensVarFormat.TabIndex = 10;
             // 
             // tabControlMain
             // 

@@ -53,7 +53,7 @@ namespace CNCMonitoring
                 {
                     // Var1 to Var5 form the left column of the settings grid, Var6 to Var10 the
                     // right one, and so the two status labels.
-                    TextBox[] statusBoxen = { txtEmailSignal3, txtEmailSignal5, txtEmailSignal6, txtEmailSignal8, txtEmailRecipient, txtEmailDelay, txtEmailSignal7, txtEmailSignal1, txtEmailSignal4, txtEmailSignal2 };
+                    TextBox[] statusBoxen = { TextSiemensVar1, TextSiemensVar2, TextSiemensVar3, TextSiemensVar4, TextSiemensVar5, TextSiemensVar6, TextSiemensVar7, TextSiemensVar8, TextSiemensVar9, TextSiemensVar10 };
                     for (int i = 0; i < 10; i++)
                     {
                         SiemensStatusVar[i] = statusBoxen[i].Text.Trim();
@@ -65,7 +65,7 @@ namespace CNCMonitoring
                     lblMpiBaud.Text = SiemensStatusZeilen(5);
                 }
 
-                lblSiemensConnectionText.Text = SiemensWert(txtTrialKey.Text)?.ToString() ?? "0";
+                lblSiemensConnectionText.Text = SiemensWert(txtSiemensPartcounter.Text)?.ToString() ?? "0";
                 lblVarNumberSiemens.Text = siemensMacroVariableTextBox.Text;
                 lblStartInfo2.Text = SiemensWert(siemensMacroVariableTextBox.Text)?.ToString() ?? "0";
                 lblSiemensVar13.Text = SiemensWert(txtSiemensVar2.Text)?.ToString() ?? "***";
@@ -166,9 +166,9 @@ namespace CNCMonitoring
         {
             long wert = Convert.ToInt64(tag.Value);
             int bits = tag.TagDataType == TagDataType.Bool ? 1 : tag.ByteLength * 8;
-            if (comboEmailFunction.Text == "Bin")
+            if (comboSiemensVarFormat.Text == "Bin")
                 return Convert.ToString(wert, 2).PadLeft(bits, '0');
-            if (comboEmailFunction.Text == "Hex")
+            if (comboSiemensVarFormat.Text == "Hex")
                 return wert.ToString("X" + Math.Max(1, bits / 4));
             return wert.ToString();
         }

@@ -38,7 +38,7 @@ namespace CNCMonitoring.Tests
         private static CircularProgressBar_NET5.CircularProgressBar Anzeige(Form1 form, string feld) =>
             Pruefstand.Feld<CircularProgressBar_NET5.CircularProgressBar>(form, feld);
 
-        private static readonly string[] StatusBoxen = { "txtEmailSignal3", "txtEmailSignal5", "txtEmailSignal6", "txtEmailSignal8", "txtEmailRecipient", "txtEmailDelay", "txtEmailSignal7", "txtEmailSignal1", "txtEmailSignal4", "txtEmailSignal2" };
+        private static readonly string[] StatusBoxen = { "TextSiemensVar1", "TextSiemensVar2", "TextSiemensVar3", "TextSiemensVar4", "TextSiemensVar5", "TextSiemensVar6", "TextSiemensVar7", "TextSiemensVar8", "TextSiemensVar9", "TextSiemensVar10" };
 
         [Fact]
         public void StartSiemens_FuelltTabWebDateiUndCsvUndStopSetztZurueck()
@@ -126,7 +126,7 @@ namespace CNCMonitoring.Tests
             {
                 for (int i = 0; i < 10; i++)
                     Pruefstand.Feld<TextBox>(f, StatusBoxen[i]).Text = adressen[i];
-                Pruefstand.Feld<ComboBox>(f, "comboEmailFunction").SelectedItem = format;
+                Pruefstand.Feld<ComboBox>(f, "comboSiemensVarFormat").SelectedItem = format;
             }))
             {
                 Assert.True(Verbunden(form), Pruefstand.Text(form, "lblVarLabel13"));
@@ -141,7 +141,7 @@ namespace CNCMonitoring.Tests
         [Fact]
         public void Statuszeile_FalscheAdresse_ZeigtFehlerUndLiestWeiter()
         {
-            using (Form1 form = Starten(vorher: f => Pruefstand.Feld<TextBox>(f, "txtEmailSignal3").Text = "XY12"))
+            using (Form1 form = Starten(vorher: f => Pruefstand.Feld<TextBox>(f, "TextSiemensVar1").Text = "XY12"))
             {
                 Assert.True(Verbunden(form), Pruefstand.Text(form, "lblVarLabel13"));
                 Assert.Equal("XY12: ***\r\nMB0: 7\r\nEB0: 133\r\nE1.5: 1\r\nAB0: 3", Pruefstand.Text(form, "lblMpiAddress"));
