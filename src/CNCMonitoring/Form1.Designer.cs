@@ -16,7 +16,7 @@ namespace CNCMonitoring
         {
             components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
-            btnClose = new Button();
+            btnJsonSchreiben = new Button();
             grpMachine = new GroupBox();
             chkSignalA = new CheckBox();
             lblMachine = new Label();
@@ -99,7 +99,7 @@ namespace CNCMonitoring
             txtTimeH = new TextBox();
             txtTimeA = new TextBox();
             txtSiemensOverride = new TextBox();
-            btnResetCounter = new Button();
+            btnEmailTest = new Button();
             txtSignalA = new TextBox();
             txtSignalB = new TextBox();
             txtSignalC = new TextBox();
@@ -146,7 +146,7 @@ namespace CNCMonitoring
             txtMessageE = new TextBox();
             txtMessageF = new TextBox();
             txtMessageG = new TextBox();
-            chkEmailEnabled = new CheckBox();
+            chkPasswordView = new CheckBox();
             txtEmail_Message1 = new TextBox();
             emailBodyTextBox = new TextBox();
             emailSubjectTextBox = new TextBox();
@@ -158,7 +158,7 @@ namespace CNCMonitoring
             emailFromNameTextBox = new TextBox();
             emailFromTextBox = new TextBox();
             lblTrialInfo = new Label();
-            txtSiemensConnection = new TextBox();
+            txtMachineName = new TextBox();
             lblSiemensProgramName = new Label();
             lblMachineInfo = new Label();
             lblSiemensOverride = new Label();
@@ -267,7 +267,7 @@ namespace CNCMonitoring
             btnStartSiemens = new Button();
             btnStartFanuc = new Button();
             lblStartInfo3 = new Label();
-            btnRegister = new Button();
+            btnStartUpdate = new Button();
             lblTrialDays = new Label();
             downTimeLabel = new Label();
             cutTimeLabel = new Label();
@@ -294,16 +294,16 @@ namespace CNCMonitoring
             grpFanucDetails.SuspendLayout();
             SuspendLayout();
             // 
-            // btnClose
+            // btnJsonSchreiben
             // 
-            btnClose.FlatStyle = FlatStyle.Flat;
-            btnClose.Location = new Point(649, 546);
-            btnClose.Name = "btnJsonSchreiben";
-            btnClose.Size = new Size(136, 46);
-            btnClose.TabIndex = 100;
-            btnClose.Text = "Save parameters";
-            btnClose.UseVisualStyleBackColor = true;
-            btnClose.Click += JsonSchreiben;
+            btnJsonSchreiben.FlatStyle = FlatStyle.Flat;
+            btnJsonSchreiben.Location = new Point(649, 546);
+            btnJsonSchreiben.Name = "btnJsonSchreiben";
+            btnJsonSchreiben.Size = new Size(136, 46);
+            btnJsonSchreiben.TabIndex = 100;
+            btnJsonSchreiben.Text = "Save parameters";
+            btnJsonSchreiben.UseVisualStyleBackColor = true;
+            btnJsonSchreiben.Click += JsonSchreiben;
             // 
             // grpMachine
             // 
@@ -1023,7 +1023,7 @@ namespace CNCMonitoring
             grpSiemensProgram.Controls.Add(chkSignalB);
             grpSiemensProgram.Controls.Add(grpSiemensOverride);
             grpSiemensProgram.Controls.Add(lblTrialInfo);
-            grpSiemensProgram.Controls.Add(txtSiemensConnection);
+            grpSiemensProgram.Controls.Add(txtMachineName);
             grpSiemensProgram.Controls.Add(lblSiemensProgramName);
             grpSiemensProgram.Controls.Add(lblMachineInfo);
             grpSiemensProgram.Controls.Add(lblSiemensOverride);
@@ -1072,7 +1072,7 @@ namespace CNCMonitoring
             grpSiemensOverride.Controls.Add(txtTimeH);
             grpSiemensOverride.Controls.Add(txtTimeA);
             grpSiemensOverride.Controls.Add(txtSiemensOverride);
-            grpSiemensOverride.Controls.Add(btnResetCounter);
+            grpSiemensOverride.Controls.Add(btnEmailTest);
             grpSiemensOverride.Controls.Add(txtSignalA);
             grpSiemensOverride.Controls.Add(txtSignalB);
             grpSiemensOverride.Controls.Add(txtSignalC);
@@ -1119,7 +1119,7 @@ namespace CNCMonitoring
             grpSiemensOverride.Controls.Add(txtMessageE);
             grpSiemensOverride.Controls.Add(txtMessageF);
             grpSiemensOverride.Controls.Add(txtMessageG);
-            grpSiemensOverride.Controls.Add(chkEmailEnabled);
+            grpSiemensOverride.Controls.Add(chkPasswordView);
             grpSiemensOverride.Controls.Add(txtEmail_Message1);
             grpSiemensOverride.Controls.Add(emailBodyTextBox);
             grpSiemensOverride.Controls.Add(emailSubjectTextBox);
@@ -1283,16 +1283,16 @@ namespace CNCMonitoring
             txtSiemensOverride.KeyPress += FilterCodeKeyPress;
             txtSiemensOverride.Leave += ZeroIfEmptyDelayBox6;
             // 
-            // btnResetCounter
+            // btnEmailTest
             // 
-            btnResetCounter.FlatStyle = FlatStyle.Flat;
-            btnResetCounter.Location = new Point(300, 14);
-            btnResetCounter.Name = "btnEmailTest";
-            btnResetCounter.Size = new Size(103, 34);
-            btnResetCounter.TabIndex = 96;
-            btnResetCounter.Text = "Test E-Mail";
-            btnResetCounter.UseVisualStyleBackColor = true;
-            btnResetCounter.Click += OnSendEmailClick;
+            btnEmailTest.FlatStyle = FlatStyle.Flat;
+            btnEmailTest.Location = new Point(300, 14);
+            btnEmailTest.Name = "btnEmailTest";
+            btnEmailTest.Size = new Size(103, 34);
+            btnEmailTest.TabIndex = 96;
+            btnEmailTest.Text = "Test E-Mail";
+            btnEmailTest.UseVisualStyleBackColor = true;
+            btnEmailTest.Click += OnSendEmailClick;
             // 
             // txtSignalA
             // 
@@ -1712,16 +1712,16 @@ namespace CNCMonitoring
             txtMessageG.TabIndex = 10;
             txtMessageG.Text = "CNCMonitoring Message2";
             // 
-            // chkEmailEnabled
+            // chkPasswordView
             // 
-            chkEmailEnabled.FlatStyle = FlatStyle.Flat;
-            chkEmailEnabled.Location = new Point(194, 69);
-            chkEmailEnabled.Name = "chkPasswordView";
-            chkEmailEnabled.Size = new Size(47, 15);
-            chkEmailEnabled.TabIndex = 19;
-            chkEmailEnabled.Text = "view";
-            chkEmailEnabled.UseVisualStyleBackColor = true;
-            chkEmailEnabled.CheckedChanged += TogglePasswordMask;
+            chkPasswordView.FlatStyle = FlatStyle.Flat;
+            chkPasswordView.Location = new Point(194, 69);
+            chkPasswordView.Name = "chkPasswordView";
+            chkPasswordView.Size = new Size(47, 15);
+            chkPasswordView.TabIndex = 19;
+            chkPasswordView.Text = "view";
+            chkPasswordView.UseVisualStyleBackColor = true;
+            chkPasswordView.CheckedChanged += TogglePasswordMask;
             // 
             // txtEmail_Message1
             // 
@@ -1828,13 +1828,13 @@ namespace CNCMonitoring
             lblTrialInfo.Text = "Testlabel";
             lblTrialInfo.Visible = false;
             // 
-            // txtSiemensConnection
+            // txtMachineName
             // 
-            txtSiemensConnection.BorderStyle = BorderStyle.None;
-            txtSiemensConnection.Location = new Point(102, 334);
-            txtSiemensConnection.Name = "txtMachineName";
-            txtSiemensConnection.Size = new Size(138, 13);
-            txtSiemensConnection.TabIndex = 117;
+            txtMachineName.BorderStyle = BorderStyle.None;
+            txtMachineName.Location = new Point(102, 334);
+            txtMachineName.Name = "txtMachineName";
+            txtMachineName.Size = new Size(138, 13);
+            txtMachineName.TabIndex = 117;
             // 
             // lblSiemensProgramName
             // 
@@ -3134,19 +3134,19 @@ namespace CNCMonitoring
             lblStartInfo3.Text = "Update in progress please wait";
             lblStartInfo3.Visible = false;
             // 
-            // btnRegister
+            // btnStartUpdate
             // 
-            btnRegister.BackColor = Color.SpringGreen;
-            btnRegister.FlatStyle = FlatStyle.Flat;
-            btnRegister.ForeColor = SystemColors.ControlText;
-            btnRegister.Location = new Point(648, 598);
-            btnRegister.Name = "btnStartUpdate";
-            btnRegister.Size = new Size(137, 47);
-            btnRegister.TabIndex = 122;
-            btnRegister.Text = "Start update";
-            btnRegister.UseVisualStyleBackColor = false;
-            btnRegister.Visible = false;
-            btnRegister.Click += OnStartUpdateClick;
+            btnStartUpdate.BackColor = Color.SpringGreen;
+            btnStartUpdate.FlatStyle = FlatStyle.Flat;
+            btnStartUpdate.ForeColor = SystemColors.ControlText;
+            btnStartUpdate.Location = new Point(648, 598);
+            btnStartUpdate.Name = "btnStartUpdate";
+            btnStartUpdate.Size = new Size(137, 47);
+            btnStartUpdate.TabIndex = 122;
+            btnStartUpdate.Text = "Start update";
+            btnStartUpdate.UseVisualStyleBackColor = false;
+            btnStartUpdate.Visible = false;
+            btnStartUpdate.Click += OnStartUpdateClick;
             // 
             // lblTrialDays
             // 
@@ -3248,7 +3248,7 @@ namespace CNCMonitoring
             Controls.Add(downTimeLabel);
             Controls.Add(lblTrialNote);
             Controls.Add(lblTrialDays);
-            Controls.Add(btnRegister);
+            Controls.Add(btnStartUpdate);
             Controls.Add(lblLicenseExpired);
             Controls.Add(lblStartInfo3);
             Controls.Add(btnStartFanuc);
@@ -3258,7 +3258,7 @@ namespace CNCMonitoring
             Controls.Add(lblMpiInfo);
             Controls.Add(lblMpiStatus);
             Controls.Add(lblVarLabel13);
-            Controls.Add(btnClose);
+            Controls.Add(btnJsonSchreiben);
             Controls.Add(tabControlMain);
             Controls.Add(lblNetworkInfo);
             Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point);

@@ -444,7 +444,7 @@ namespace CNCMonitoring
                 sendenZuWeb.receiverEmail = emailToTextBox.Text;
                 sendenZuWeb.macroVariableNumber = lblVarNumber.Text;
                 sendenZuWeb.macroVariableValue = lblSiemensNote.Text;
-                sendenZuWeb.updateAvailable = btnRegister.Visible;
+                sendenZuWeb.updateAvailable = btnStartUpdate.Visible;
                 sendenZuWeb.alarmMeldung = alarmMessage;
                 sendenZuWeb.toolNumber = lblSiemensVar10.Text.Trim('\0');
             
@@ -715,7 +715,7 @@ namespace CNCMonitoring
 
         private void TogglePasswordMask(object sender, EventArgs e)// show or mask the e-mail password
         {
-            if (chkEmailEnabled.Checked == true)
+            if (chkPasswordView.Checked == true)
                 emailPasswordTextBox.PasswordChar = char.Parse("\0");
             else
                 emailPasswordTextBox.PasswordChar = char.Parse("*");

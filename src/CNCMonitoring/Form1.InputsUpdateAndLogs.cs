@@ -452,7 +452,7 @@ namespace CNCMonitoring
                 fileName = DateTime.Now.ToString("ddMMyy") + ".csv",
                 senderEmail = emailFromNameTextBox.Text,
                 receiverEmail = emailToTextBox.Text,
-                updateAvailable = btnRegister.Visible,
+                updateAvailable = btnStartUpdate.Visible,
                 alarmMeldung = alarmMessage
             };
         }

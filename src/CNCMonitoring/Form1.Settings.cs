@@ -50,7 +50,7 @@ namespace CNCMonitoring
             fanucStatus4TextBox.Text = prm.fanucStatus4;
             fanucSpindelToolTextBox.Text = prm.fanucSpindelTool;
             machineName = prm.machineName;
-            txtSiemensConnection.Text = machineName;
+            txtMachineName.Text = machineName;
             MaschinenOrdnerAnlegen();
             chkSignalB.Checked = prm.pLCBitsActive;
             csvTimerTextBox.Text = prm.csvTimerWert.ToString();
@@ -67,7 +67,7 @@ namespace CNCMonitoring
         /// </summary>
         public void ParameterSchreiben()
         {
-            machineName = txtSiemensConnection.Text;
+            machineName = txtMachineName.Text;
             string paraJson = JsonSerializer.Serialize(BuildDiagData(), new JsonSerializerOptions { WriteIndented = true });
             using (StreamWriter settingWrite = new StreamWriter(appDataConfigFile))
             {

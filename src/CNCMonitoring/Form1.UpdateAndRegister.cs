@@ -51,7 +51,7 @@ namespace CNCMonitoring
 
                     if (newversion != version || webversion != newwebversion)
                     {
-                        btnRegister.Visible = true;
+                        btnStartUpdate.Visible = true;
                     }
 
                 }
@@ -79,7 +79,7 @@ namespace CNCMonitoring
             lblStartInfo3.Visible = true;
             timerUpdate.Interval = timerLong;
             timerSiemens.Interval = timerLong;
-            btnRegister.Visible = false;
+            btnStartUpdate.Visible = false;
             prmSchreibenvorgabe();
             try
             {

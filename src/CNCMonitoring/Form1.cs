@@ -153,7 +153,7 @@ namespace CNCMonitoring
         #endregion
 
         private IContainer components;
-        private Button btnClose;
+        private Button btnJsonSchreiben;
         private GroupBox grpMachine;
         private Label lblMachine;
         private TextBox slotTextBox;
@@ -296,7 +296,7 @@ namespace CNCMonitoring
         private Label lblSiemensConnection;
         private Label lblSiemensConnectionText;
         private Label lblSiemensConnectionInfo;
-        private TextBox txtSiemensConnection;
+        private TextBox txtMachineName;
         private Label lblSiemensProgramName;
         private GroupBox grpSiemensProgram;
         private Label lblSiemensProgramInfo;
@@ -304,7 +304,7 @@ namespace CNCMonitoring
         private Label lblSiemensOverride;
         private TextBox txtSiemensOverride;
         private Label lblSiemensOverrideInfo;
-        private Button btnResetCounter;
+        private Button btnEmailTest;
         private TextBox csvTimerTextBox;
         private TextBox txtSignalA;
         private TextBox txtSignalB;
@@ -352,7 +352,7 @@ namespace CNCMonitoring
         private TextBox txtMessageE;
         private TextBox txtMessageF;
         private TextBox txtMessageG;
-        private CheckBox chkEmailEnabled;
+        private CheckBox chkPasswordView;
         public TextBox txtEmail_Message1;
         private TextBox emailBodyTextBox;
         private TextBox emailSubjectTextBox;
@@ -369,7 +369,7 @@ namespace CNCMonitoring
         private Label lblStartInfo;
         private Label lblStartInfo2;
         private Label lblStartInfo3;
-        private Button btnRegister;
+        private Button btnStartUpdate;
         private CheckBox chkSignalA;
         private CheckBox chkSignalB;
         private Label lblTrialInfo;

@@ -8,7 +8,7 @@ namespace CNCMonitoring.Tests
             string web = Pruefstand.NeuerOrdner();
             using (Form1 form = Pruefstand.NeuesForm(web))
             {
-                Pruefstand.Feld<TextBox>(form, "txtSiemensConnection").Text = "Fraese1";
+                Pruefstand.Feld<TextBox>(form, "txtMachineName").Text = "Fraese1";
                 Pruefstand.Feld<TextBox>(form, "emailHostTextBox").Text = "mail.example.test";
                 Pruefstand.Feld<TextBox>(form, "emailPasswordTextBox").Text = "geheim";
                 Pruefstand.Feld<TextBox>(form, "csvTimerTextBox").Text = "30";
@@ -18,7 +18,7 @@ namespace CNCMonitoring.Tests
                 form.RegisterUserName = "Anwender";
                 form.RegisterUserKey = "7654321";
                 form.btnStartSiemens.PerformClick();
-                Pruefstand.Feld<Button>(form, "btnClose").PerformClick();
+                Pruefstand.Feld<Button>(form, "btnJsonSchreiben").PerformClick();
                 form.btnStartSiemens.PerformClick();
             }
             Assert.True(Directory.Exists(web + "cncmonitoring/Fraese1"));
@@ -26,7 +26,7 @@ namespace CNCMonitoring.Tests
             using (Form1 form = Pruefstand.NeuesForm(web, einstellungenLoeschen: false))
             {
                 Assert.Equal("Fraese1", form.machineName);
-                Assert.Equal("Fraese1", Pruefstand.Text(form, "txtSiemensConnection"));
+                Assert.Equal("Fraese1", Pruefstand.Text(form, "txtMachineName"));
                 Assert.Equal("mail.example.test", Pruefstand.Text(form, "emailHostTextBox"));
                 Assert.Equal("geheim", Pruefstand.Text(form, "emailPasswordTextBox"));
                 Assert.Equal("30", Pruefstand.Text(form, "csvTimerTextBox"));

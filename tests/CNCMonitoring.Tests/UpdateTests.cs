@@ -68,7 +68,7 @@ namespace CNCMonitoring.Tests
             form.webversion = "1.0";
             form.newwebversion = "1.1";
             form.newversion = form.version;
-            Button start = Pruefstand.Feld<Button>(form, "btnRegister");
+            Button start = Pruefstand.Feld<Button>(form, "btnStartUpdate");
             start.Visible = true;
             start.PerformClick();
             return start;
