@@ -171,7 +171,7 @@ namespace CNCMonitoring
             lblVersion = new Label();
             lblDate = new Label();
             tabPageSiemens = new TabPage();
-            lblSiemensVar10 = new Label();
+            lblToolNumberFanuc = new Label();
             lblSiemensVar11 = new Label();
             lblMpiTimeout = new Label();
             lblMpiRetry = new Label();
@@ -237,8 +237,8 @@ namespace CNCMonitoring
             grpFanucDetails = new GroupBox();
             CPBSiemensFeed = new CircularProgressBar();
             CPBSiemensSpindle = new CircularProgressBar();
-            lblFanucDetail1 = new Label();
-            lblFanucDetail2 = new Label();
+            lblSiemensDRF = new Label();
+            lblSiemensDRY = new Label();
             lblDetailS = new Label();
             lblDetailT = new Label();
             lblDetailt = new Label();
@@ -1945,7 +1945,7 @@ namespace CNCMonitoring
             // tabPageSiemens
             // 
             tabPageSiemens.BackColor = Color.LightSteelBlue;
-            tabPageSiemens.Controls.Add(lblSiemensVar10);
+            tabPageSiemens.Controls.Add(lblToolNumberFanuc);
             tabPageSiemens.Controls.Add(lblSiemensVar11);
             tabPageSiemens.Controls.Add(lblMpiTimeout);
             tabPageSiemens.Controls.Add(lblMpiRetry);
@@ -1980,15 +1980,15 @@ namespace CNCMonitoring
             tabPageSiemens.TabIndex = 1;
             tabPageSiemens.Text = "Fanuc";
             // 
-            // lblSiemensVar10
+            // lblToolNumberFanuc
             // 
-            lblSiemensVar10.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblSiemensVar10.ImeMode = ImeMode.NoControl;
-            lblSiemensVar10.Location = new Point(305, 190);
-            lblSiemensVar10.Name = "lblToolNumberFanuc";
-            lblSiemensVar10.Size = new Size(40, 17);
-            lblSiemensVar10.TabIndex = 92;
-            lblSiemensVar10.Text = "***";
+            lblToolNumberFanuc.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            lblToolNumberFanuc.ImeMode = ImeMode.NoControl;
+            lblToolNumberFanuc.Location = new Point(305, 190);
+            lblToolNumberFanuc.Name = "lblToolNumberFanuc";
+            lblToolNumberFanuc.Size = new Size(40, 17);
+            lblToolNumberFanuc.TabIndex = 92;
+            lblToolNumberFanuc.Text = "***";
             // 
             // lblSiemensVar11
             // 
@@ -2761,8 +2761,8 @@ namespace CNCMonitoring
             // 
             grpFanucDetails.Controls.Add(CPBSiemensFeed);
             grpFanucDetails.Controls.Add(CPBSiemensSpindle);
-            grpFanucDetails.Controls.Add(lblFanucDetail1);
-            grpFanucDetails.Controls.Add(lblFanucDetail2);
+            grpFanucDetails.Controls.Add(lblSiemensDRF);
+            grpFanucDetails.Controls.Add(lblSiemensDRY);
             grpFanucDetails.Controls.Add(lblDetailS);
             grpFanucDetails.Controls.Add(lblDetailT);
             grpFanucDetails.Controls.Add(lblDetailt);
@@ -2855,25 +2855,25 @@ namespace CNCMonitoring
             CPBSiemensSpindle.TextMargin = new Padding(0);
             CPBSiemensSpindle.Value = 68;
             // 
-            // lblFanucDetail1
+            // lblSiemensDRF
             // 
-            lblFanucDetail1.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblFanucDetail1.ImeMode = ImeMode.NoControl;
-            lblFanucDetail1.Location = new Point(87, 411);
-            lblFanucDetail1.Name = "lblSiemensDRF";
-            lblFanucDetail1.Size = new Size(72, 21);
-            lblFanucDetail1.TabIndex = 20;
-            lblFanucDetail1.Text = "***";
+            lblSiemensDRF.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            lblSiemensDRF.ImeMode = ImeMode.NoControl;
+            lblSiemensDRF.Location = new Point(87, 411);
+            lblSiemensDRF.Name = "lblSiemensDRF";
+            lblSiemensDRF.Size = new Size(72, 21);
+            lblSiemensDRF.TabIndex = 20;
+            lblSiemensDRF.Text = "***";
             // 
-            // lblFanucDetail2
+            // lblSiemensDRY
             // 
-            lblFanucDetail2.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblFanucDetail2.ImeMode = ImeMode.NoControl;
-            lblFanucDetail2.Location = new Point(87, 387);
-            lblFanucDetail2.Name = "lblSiemensDRY";
-            lblFanucDetail2.Size = new Size(72, 21);
-            lblFanucDetail2.TabIndex = 21;
-            lblFanucDetail2.Text = "***";
+            lblSiemensDRY.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            lblSiemensDRY.ImeMode = ImeMode.NoControl;
+            lblSiemensDRY.Location = new Point(87, 387);
+            lblSiemensDRY.Name = "lblSiemensDRY";
+            lblSiemensDRY.Size = new Size(72, 21);
+            lblSiemensDRY.TabIndex = 21;
+            lblSiemensDRY.Text = "***";
             // 
             // lblDetailS
             // 

@@ -446,7 +446,7 @@ namespace CNCMonitoring
                 sendenZuWeb.macroVariableValue = lblSiemensNote.Text;
                 sendenZuWeb.updateAvailable = btnStartUpdate.Visible;
                 sendenZuWeb.alarmMeldung = alarmMessage;
-                sendenZuWeb.toolNumber = lblSiemensVar10.Text.Trim('\0');
+                sendenZuWeb.toolNumber = lblToolNumberFanuc.Text.Trim('\0');
             
                 string txt = JsonSerializer.Serialize(sendenZuWeb);
                 // The whole file is overwritten on every call.
@@ -496,7 +496,7 @@ namespace CNCMonitoring
             progressSpindle.Text = "0%";
             progressSpindle.Value = 0;
             lblWebsiteText.Text = "0";
-            lblSiemensVar10.Text = "***";
+            lblToolNumberFanuc.Text = "***";
             lblDetailY.Text = "***";
             lblVarLabel11.Text = "LabelForeGroundDir";
             lblVarLabel10.Text = "LabelBackGroundDir";

@@ -69,7 +69,7 @@ namespace CNCMonitoring
                     OverrideZeigen(progressSpindle, 255 - wert);
                 if (PmcByteLesen("G30", out wert))
                     OverrideZeigen(CPBSpindle, wert);
-                lblSiemensVar10.Text = PmcByteLesen(fanucSpindelToolTextBox.Text, out wert) ? wert.ToString() : "***";
+                lblToolNumberFanuc.Text = PmcByteLesen(fanucSpindelToolTextBox.Text, out wert) ? wert.ToString() : "***";
                 TextBox[] statusAdressen = { fanucStatus1TextBox, fanucStatus2TextBox, fanucStatus3TextBox, fanucStatus4TextBox };
                 Label[] statusLabels = { lblCopyrightText, lblContact, lblCopyright, lblVersionInfoText };
                 for (int i = 0; i < statusAdressen.Length; i++)
@@ -85,7 +85,7 @@ namespace CNCMonitoring
                 {
                     StatusSpeichern(odbst.run, lblWebsiteText.Text, lblVarLabel4.Text.Trim('\0'), 0, lblSiemensNote.Text,
                         webPath + @"cncmonitoring\" + machineName + @"\" + DateTime.Now.ToString("ddMMyy") + ".csv",
-                        cutTimeLabel.Text, downTimeLabel.Text, lblSiemensVar10.Text, progressSpindle.Text.Trim('%'), CPBSpindle.Text.Trim('%'));
+                        cutTimeLabel.Text, downTimeLabel.Text, lblToolNumberFanuc.Text, progressSpindle.Text.Trim('%'), CPBSpindle.Text.Trim('%'));
                     ProduktionsdatenAktual = 0;
                 }
             }

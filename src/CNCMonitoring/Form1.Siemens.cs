@@ -200,9 +200,9 @@ namespace CNCMonitoring
                 SiemensBitZeigen(lblDetailt, (b & BitVorschubStart) != 0, "F. Stop", Color.Red, "F. Stop", Color.SpringGreen);
                 lblDetailV.Text = AnAus("SBK", BitEinzelsatz);
                 lblDetailv.Text = AnAus("BLK", BitSatzAusblenden);
-                lblFanucDetail2.Text = AnAus("DRY", BitProbelauf);
+                lblSiemensDRY.Text = AnAus("DRY", BitProbelauf);
                 lblDetailS.Text = AnAus("M01", BitM01);
-                lblFanucDetail1.Text = AnAus("DRF", BitDrf);
+                lblSiemensDRF.Text = AnAus("DRF", BitDrf);
             }
             long? modus = SiemensWert("DB" + StatusDbNumber + ".DBB" + SiemensModusByte);
             lblDetailX.Text = modus == null ? "***" : GetOperationModeName((short)modus);
@@ -275,7 +275,7 @@ namespace CNCMonitoring
         /// </summary>
         public void SiemensLabelsZuruck()
         {
-            foreach (Label label in new[] { lblDetailX, lblDetailw, lblDetailV, lblDetailv, lblFanucDetail2, lblDetailS, lblFanucDetail1, lblDetailW, lblDetailu, lblDetailU, lblDetailt, lblStartInfo, lblSiemensVar13, lblMpiAddress, lblMpiBaud, lblMpiComPort, lblMpiMode, lblMlfbNumber })
+            foreach (Label label in new[] { lblDetailX, lblDetailw, lblDetailV, lblDetailv, lblSiemensDRY, lblDetailS, lblSiemensDRF, lblDetailW, lblDetailu, lblDetailU, lblDetailt, lblStartInfo, lblSiemensVar13, lblMpiAddress, lblMpiBaud, lblMpiComPort, lblMpiMode, lblMlfbNumber })
             {
                 label.Text = "***";
                 label.BackColor = Color.LightSteelBlue;

@@ -230,8 +230,8 @@ namespace CNCMonitoring
         private Timer timerEmail;
         private BackgroundWorker backgroundWorkerPoll;
         private GroupBox grpFanucDetails;
-        private Label lblFanucDetail1;
-        private Label lblFanucDetail2;
+        private Label lblSiemensDRF;
+        private Label lblSiemensDRY;
         private Label lblDetailS;
         private Label lblDetailT;
         private Label lblDetailt;
@@ -398,7 +398,7 @@ namespace CNCMonitoring
         private Label lblSiemensVar7;
         private Label lblSiemensVar8;
         private Label lblSiemensVar9;
-        private Label lblSiemensVar10;
+        private Label lblToolNumberFanuc;
         private Label lblSiemensVar11;
         private Label lblSiemensVar12;
         private Label lblSiemensVar13;

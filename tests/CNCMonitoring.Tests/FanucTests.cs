@@ -61,7 +61,7 @@ namespace CNCMonitoring.Tests
                 // G12 = 155 is a feed override of 100 %, G30 = 100 a spindle override of 100 %.
                 Assert.Equal(100, Anzeige(form, "progressSpindle").Value);
                 Assert.Equal("100%", Anzeige(form, "CPBSpindle").Text);
-                Assert.Equal("5", Pruefstand.Text(form, "lblSiemensVar10"));
+                Assert.Equal("5", Pruefstand.Text(form, "lblToolNumberFanuc"));
                 Assert.Equal("00000101", Pruefstand.Text(form, "lblCopyrightText"));
                 Assert.True(int.TryParse(Pruefstand.Text(form, "lblVersionInfo"), out _));
                 Assert.Equal(1, (int)Form1.ersterStart);
@@ -75,7 +75,7 @@ namespace CNCMonitoring.Tests
                 });
                 Assert.True(Pruefstand.Warte(() => Programm(form) == "O5678"));
                 Assert.Equal("120%", Anzeige(form, "progressSpindle").Text);
-                Assert.Equal("7", Pruefstand.Text(form, "lblSiemensVar10"));
+                Assert.Equal("7", Pruefstand.Text(form, "lblToolNumberFanuc"));
                 Assert.Equal("P/S 100 ALARM", form.alarmMessage);
                 SchickeDatenZuWeb web = JsonSerializer.Deserialize<SchickeDatenZuWeb>(File.ReadAllText(ordner + "cncinfo/diagData.json"));
                 Assert.Equal(("O5678", "120", "100", "7", "42", "P/S 100 ALARM"), (web.aktuellesProg, web.vSPoti, web.sPPoti, web.toolNumber, web.parts, web.alarmMeldung));
@@ -163,7 +163,7 @@ namespace CNCMonitoring.Tests
                 Assert.Equal((short)-1, form.pmcAddressToValue("Q"));
                 Pruefstand.Feld<TextBox>(form, "fanucSpindelToolTextBox").Text = "Q410";
                 Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblVarLabel13") == "Error in FOCAS: 4 at Q410"));
-                Assert.Equal("***", Pruefstand.Text(form, "lblSiemensVar10"));
+                Assert.Equal("***", Pruefstand.Text(form, "lblToolNumberFanuc"));
             }
         }
     }

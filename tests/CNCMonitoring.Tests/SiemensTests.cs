@@ -56,7 +56,7 @@ namespace CNCMonitoring.Tests
                 Assert.Equal("Stop/SpringGreen", Zustand(form, "lblDetailu"));
                 Assert.Equal("F. Start/SpringGreen", Zustand(form, "lblDetailU"));
                 Assert.Equal("F. Stop/Red", Zustand(form, "lblDetailt"));
-                Assert.Equal("SBK: Off BLK: Off DRY: Off M01: Off DRF: Off", string.Join(" ", new[] { "lblDetailV", "lblDetailv", "lblFanucDetail2", "lblDetailS", "lblFanucDetail1" }.Select(f => Pruefstand.Text(form, f))));
+                Assert.Equal("SBK: Off BLK: Off DRY: Off M01: Off DRF: Off", string.Join(" ", new[] { "lblDetailV", "lblDetailv", "lblSiemensDRY", "lblDetailS", "lblSiemensDRF" }.Select(f => Pruefstand.Text(form, f))));
                 Assert.Equal(100, Anzeige(form, "CPBSiemensSpindle").Value);
                 Assert.Equal("100%", Anzeige(form, "CPBSiemensSpindle").Text);
                 Assert.Equal(90, Anzeige(form, "CPBSiemensFeed").Value);
@@ -90,7 +90,7 @@ namespace CNCMonitoring.Tests
                 Assert.Equal("Stop/Red", Zustand(form, "lblDetailu"));
                 Assert.Equal("F. Start/Red", Zustand(form, "lblDetailU"));
                 Assert.Equal("F. Stop/SpringGreen", Zustand(form, "lblDetailt"));
-                Assert.Equal("SBK: On BLK: On DRY: On M01: On DRF: On", string.Join(" ", new[] { "lblDetailV", "lblDetailv", "lblFanucDetail2", "lblDetailS", "lblFanucDetail1" }.Select(f => Pruefstand.Text(form, f))));
+                Assert.Equal("SBK: On BLK: On DRY: On M01: On DRF: On", string.Join(" ", new[] { "lblDetailV", "lblDetailv", "lblSiemensDRY", "lblDetailS", "lblSiemensDRF" }.Select(f => Pruefstand.Text(form, f))));
                 Assert.Equal("PLC alarm 300", form.alarmMessage);
                 Assert.True(form.downtime > 0);
 
