@@ -205,18 +205,18 @@ namespace CNCMonitoring
             grpFanucStatus = new GroupBox();
             progressSpindle = new CircularProgressBar();
             CPBSpindle = new CircularProgressBar();
-            lblFanucStatus = new Label();
-            lblFanucMode = new Label();
-            lblFanucProgram = new Label();
-            lblFanucAlarm = new Label();
-            lblFanucFeed = new Label();
-            lblFanucSpindle = new Label();
+            lblFanucVsStop = new Label();
+            lblFanucBlockSkip = new Label();
+            lblFanucVsStart = new Label();
+            lblFanucDRN = new Label();
+            lblNcStop = new Label();
+            lblFanucSBK = new Label();
             SpindelOverride = new Label();
             lblFanucPartCount = new Label();
             lblFanucTime = new Label();
-            lblFanucDowntime = new Label();
-            lblFanucCuttime = new Label();
-            lblFanucStatusText = new Label();
+            lblMode = new Label();
+            LblEstop = new Label();
+            lblNcStart = new Label();
             tabPageSettings = new TabPage();
             lblSiemensVar12 = new Label();
             lblSiemensVar13 = new Label();
@@ -2333,18 +2333,18 @@ namespace CNCMonitoring
             // 
             grpFanucStatus.Controls.Add(progressSpindle);
             grpFanucStatus.Controls.Add(CPBSpindle);
-            grpFanucStatus.Controls.Add(lblFanucStatus);
-            grpFanucStatus.Controls.Add(lblFanucMode);
-            grpFanucStatus.Controls.Add(lblFanucProgram);
-            grpFanucStatus.Controls.Add(lblFanucAlarm);
-            grpFanucStatus.Controls.Add(lblFanucFeed);
-            grpFanucStatus.Controls.Add(lblFanucSpindle);
+            grpFanucStatus.Controls.Add(lblFanucVsStop);
+            grpFanucStatus.Controls.Add(lblFanucBlockSkip);
+            grpFanucStatus.Controls.Add(lblFanucVsStart);
+            grpFanucStatus.Controls.Add(lblFanucDRN);
+            grpFanucStatus.Controls.Add(lblNcStop);
+            grpFanucStatus.Controls.Add(lblFanucSBK);
             grpFanucStatus.Controls.Add(SpindelOverride);
             grpFanucStatus.Controls.Add(lblFanucPartCount);
             grpFanucStatus.Controls.Add(lblFanucTime);
-            grpFanucStatus.Controls.Add(lblFanucDowntime);
-            grpFanucStatus.Controls.Add(lblFanucCuttime);
-            grpFanucStatus.Controls.Add(lblFanucStatusText);
+            grpFanucStatus.Controls.Add(lblMode);
+            grpFanucStatus.Controls.Add(LblEstop);
+            grpFanucStatus.Controls.Add(lblNcStart);
             grpFanucStatus.FlatStyle = FlatStyle.Flat;
             grpFanucStatus.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point);
             grpFanucStatus.Location = new Point(3, 3);
@@ -2425,72 +2425,72 @@ namespace CNCMonitoring
             CPBSpindle.TextMargin = new Padding(0);
             CPBSpindle.Value = 68;
             // 
-            // lblFanucStatus
+            // lblFanucVsStop
             // 
-            lblFanucStatus.FlatStyle = FlatStyle.Flat;
-            lblFanucStatus.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblFanucStatus.ImeMode = ImeMode.NoControl;
-            lblFanucStatus.Location = new Point(6, 434);
-            lblFanucStatus.Name = "lblFanucVsStop";
-            lblFanucStatus.Size = new Size(72, 21);
-            lblFanucStatus.TabIndex = 31;
-            lblFanucStatus.Text = "***";
-            lblFanucStatus.Visible = false;
+            lblFanucVsStop.FlatStyle = FlatStyle.Flat;
+            lblFanucVsStop.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            lblFanucVsStop.ImeMode = ImeMode.NoControl;
+            lblFanucVsStop.Location = new Point(6, 434);
+            lblFanucVsStop.Name = "lblFanucVsStop";
+            lblFanucVsStop.Size = new Size(72, 21);
+            lblFanucVsStop.TabIndex = 31;
+            lblFanucVsStop.Text = "***";
+            lblFanucVsStop.Visible = false;
             // 
-            // lblFanucMode
+            // lblFanucBlockSkip
             // 
-            lblFanucMode.FlatStyle = FlatStyle.Flat;
-            lblFanucMode.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblFanucMode.ImeMode = ImeMode.NoControl;
-            lblFanucMode.Location = new Point(6, 387);
-            lblFanucMode.Name = "lblFanucBlockSkip";
-            lblFanucMode.Size = new Size(72, 21);
-            lblFanucMode.TabIndex = 30;
-            lblFanucMode.Text = "***";
+            lblFanucBlockSkip.FlatStyle = FlatStyle.Flat;
+            lblFanucBlockSkip.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            lblFanucBlockSkip.ImeMode = ImeMode.NoControl;
+            lblFanucBlockSkip.Location = new Point(6, 387);
+            lblFanucBlockSkip.Name = "lblFanucBlockSkip";
+            lblFanucBlockSkip.Size = new Size(72, 21);
+            lblFanucBlockSkip.TabIndex = 30;
+            lblFanucBlockSkip.Text = "***";
             // 
-            // lblFanucProgram
+            // lblFanucVsStart
             // 
-            lblFanucProgram.FlatStyle = FlatStyle.Flat;
-            lblFanucProgram.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblFanucProgram.ImeMode = ImeMode.NoControl;
-            lblFanucProgram.Location = new Point(87, 434);
-            lblFanucProgram.Name = "lblFanucVsStart";
-            lblFanucProgram.Size = new Size(72, 21);
-            lblFanucProgram.TabIndex = 29;
-            lblFanucProgram.Text = "***";
+            lblFanucVsStart.FlatStyle = FlatStyle.Flat;
+            lblFanucVsStart.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            lblFanucVsStart.ImeMode = ImeMode.NoControl;
+            lblFanucVsStart.Location = new Point(87, 434);
+            lblFanucVsStart.Name = "lblFanucVsStart";
+            lblFanucVsStart.Size = new Size(72, 21);
+            lblFanucVsStart.TabIndex = 29;
+            lblFanucVsStart.Text = "***";
             // 
-            // lblFanucAlarm
+            // lblFanucDRN
             // 
-            lblFanucAlarm.FlatStyle = FlatStyle.Flat;
-            lblFanucAlarm.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblFanucAlarm.ImeMode = ImeMode.NoControl;
-            lblFanucAlarm.Location = new Point(87, 387);
-            lblFanucAlarm.Name = "lblFanucDRN";
-            lblFanucAlarm.Size = new Size(72, 21);
-            lblFanucAlarm.TabIndex = 28;
-            lblFanucAlarm.Text = "***";
+            lblFanucDRN.FlatStyle = FlatStyle.Flat;
+            lblFanucDRN.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            lblFanucDRN.ImeMode = ImeMode.NoControl;
+            lblFanucDRN.Location = new Point(87, 387);
+            lblFanucDRN.Name = "lblFanucDRN";
+            lblFanucDRN.Size = new Size(72, 21);
+            lblFanucDRN.TabIndex = 28;
+            lblFanucDRN.Text = "***";
             // 
-            // lblFanucFeed
+            // lblNcStop
             // 
-            lblFanucFeed.FlatStyle = FlatStyle.Flat;
-            lblFanucFeed.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblFanucFeed.ImeMode = ImeMode.NoControl;
-            lblFanucFeed.Location = new Point(6, 411);
-            lblFanucFeed.Name = "lblNcStop";
-            lblFanucFeed.Size = new Size(72, 21);
-            lblFanucFeed.TabIndex = 28;
-            lblFanucFeed.Text = "***";
+            lblNcStop.FlatStyle = FlatStyle.Flat;
+            lblNcStop.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            lblNcStop.ImeMode = ImeMode.NoControl;
+            lblNcStop.Location = new Point(6, 411);
+            lblNcStop.Name = "lblNcStop";
+            lblNcStop.Size = new Size(72, 21);
+            lblNcStop.TabIndex = 28;
+            lblNcStop.Text = "***";
             // 
-            // lblFanucSpindle
+            // lblFanucSBK
             // 
-            lblFanucSpindle.FlatStyle = FlatStyle.Flat;
-            lblFanucSpindle.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblFanucSpindle.ImeMode = ImeMode.NoControl;
-            lblFanucSpindle.Location = new Point(87, 364);
-            lblFanucSpindle.Name = "lblFanucSBK";
-            lblFanucSpindle.Size = new Size(72, 21);
-            lblFanucSpindle.TabIndex = 27;
-            lblFanucSpindle.Text = "***";
+            lblFanucSBK.FlatStyle = FlatStyle.Flat;
+            lblFanucSBK.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            lblFanucSBK.ImeMode = ImeMode.NoControl;
+            lblFanucSBK.Location = new Point(87, 364);
+            lblFanucSBK.Name = "lblFanucSBK";
+            lblFanucSBK.Size = new Size(72, 21);
+            lblFanucSBK.TabIndex = 27;
+            lblFanucSBK.Text = "***";
             // 
             // SpindelOverride
             // 
@@ -2525,38 +2525,38 @@ namespace CNCMonitoring
             lblFanucTime.TabIndex = 7;
             lblFanucTime.Text = "Mode:";
             // 
-            // lblFanucDowntime
+            // lblMode
             // 
-            lblFanucDowntime.FlatStyle = FlatStyle.Flat;
-            lblFanucDowntime.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblFanucDowntime.ImeMode = ImeMode.NoControl;
-            lblFanucDowntime.Location = new Point(87, 341);
-            lblFanucDowntime.Name = "lblMode";
-            lblFanucDowntime.Size = new Size(72, 21);
-            lblFanucDowntime.TabIndex = 8;
-            lblFanucDowntime.Text = "***";
+            lblMode.FlatStyle = FlatStyle.Flat;
+            lblMode.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            lblMode.ImeMode = ImeMode.NoControl;
+            lblMode.Location = new Point(87, 341);
+            lblMode.Name = "lblMode";
+            lblMode.Size = new Size(72, 21);
+            lblMode.TabIndex = 8;
+            lblMode.Text = "***";
             // 
-            // lblFanucCuttime
+            // LblEstop
             // 
-            lblFanucCuttime.FlatStyle = FlatStyle.Flat;
-            lblFanucCuttime.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblFanucCuttime.ImeMode = ImeMode.NoControl;
-            lblFanucCuttime.Location = new Point(6, 364);
-            lblFanucCuttime.Name = "LblEstop";
-            lblFanucCuttime.Size = new Size(72, 21);
-            lblFanucCuttime.TabIndex = 13;
-            lblFanucCuttime.Text = "***";
+            LblEstop.FlatStyle = FlatStyle.Flat;
+            LblEstop.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            LblEstop.ImeMode = ImeMode.NoControl;
+            LblEstop.Location = new Point(6, 364);
+            LblEstop.Name = "LblEstop";
+            LblEstop.Size = new Size(72, 21);
+            LblEstop.TabIndex = 13;
+            LblEstop.Text = "***";
             // 
-            // lblFanucStatusText
+            // lblNcStart
             // 
-            lblFanucStatusText.FlatStyle = FlatStyle.Flat;
-            lblFanucStatusText.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
-            lblFanucStatusText.ImeMode = ImeMode.NoControl;
-            lblFanucStatusText.Location = new Point(87, 411);
-            lblFanucStatusText.Name = "lblNcStart";
-            lblFanucStatusText.Size = new Size(72, 21);
-            lblFanucStatusText.TabIndex = 26;
-            lblFanucStatusText.Text = "***";
+            lblNcStart.FlatStyle = FlatStyle.Flat;
+            lblNcStart.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point);
+            lblNcStart.ImeMode = ImeMode.NoControl;
+            lblNcStart.Location = new Point(87, 411);
+            lblNcStart.Name = "lblNcStart";
+            lblNcStart.Size = new Size(72, 21);
+            lblNcStart.TabIndex = 26;
+            lblNcStart.Text = "***";
             // 
             // tabPageSettings
             // 

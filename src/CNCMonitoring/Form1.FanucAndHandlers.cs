@@ -21,7 +21,7 @@ namespace CNCMonitoring
         /// <summary>
         /// Reads the controller status once and maps it onto the mode, emergency and run labels.
         /// The run-state colours matter elsewhere: FanucZuWeb counts cutting time only while
-        /// lblFanucStatusText is SpringGreen, and only run == 3 sets that colour.
+        /// lblNcStart is SpringGreen, and only run == 3 sets that colour.
         /// </summary>
         private void UpdateStatusDisplay()// status, emergency and run labels
         {
@@ -29,57 +29,57 @@ namespace CNCMonitoring
             // The return code is not checked, so after a failed read the fields keep the defaults
             // of a new ODBST.
             Focas1.cnc_statinfo(FlibHndl, (odbst));
-            lblFanucDowntime.Text = GetOperationModeName(odbst.aut);
+            lblMode.Text = GetOperationModeName(odbst.aut);
             // Emergency codes other than 0 to 3 leave the label as it was.
             if (odbst.emergency == 0)
             {
-                lblFanucCuttime.Text = "ON";
-                lblFanucCuttime.BackColor = Color.SpringGreen;
+                LblEstop.Text = "ON";
+                LblEstop.BackColor = Color.SpringGreen;
             }
             else if (odbst.emergency == 1)
             {
-                lblFanucCuttime.Text = "E-Stop";
-                lblFanucCuttime.BackColor = Color.Red;
+                LblEstop.Text = "E-Stop";
+                LblEstop.BackColor = Color.Red;
             }
             else if (odbst.emergency == 2)
             {
-                lblFanucCuttime.Text = "ReSet";
-                lblFanucCuttime.BackColor = Color.SpringGreen;
+                LblEstop.Text = "ReSet";
+                LblEstop.BackColor = Color.SpringGreen;
             }
             else if (odbst.emergency == 3)
             {
-                lblFanucCuttime.Text = "WAIT";
-                lblFanucCuttime.BackColor = Color.Yellow;
+                LblEstop.Text = "WAIT";
+                LblEstop.BackColor = Color.Yellow;
             }
 
             // Run codes other than 0 to 3 leave both labels as they were.
             if (odbst.run == 3)
             {
-                lblFanucFeed.Text = "Stop";
-                lblFanucFeed.BackColor = Color.SpringGreen;
-                lblFanucStatusText.Text = "Start";
-                lblFanucStatusText.BackColor = Color.SpringGreen;
+                lblNcStop.Text = "Stop";
+                lblNcStop.BackColor = Color.SpringGreen;
+                lblNcStart.Text = "Start";
+                lblNcStart.BackColor = Color.SpringGreen;
             }
             else if (odbst.run == 2)
             {
-                lblFanucFeed.Text = "Stop";
-                lblFanucFeed.BackColor = Color.LightSteelBlue;
-                lblFanucStatusText.Text = "Hold";
-                lblFanucStatusText.BackColor = Color.Red;
+                lblNcStop.Text = "Stop";
+                lblNcStop.BackColor = Color.LightSteelBlue;
+                lblNcStart.Text = "Hold";
+                lblNcStart.BackColor = Color.Red;
             }
             else if (odbst.run == 1)
             {
-                lblFanucFeed.Text = "Stop";
-                lblFanucFeed.BackColor = Color.Red;
-                lblFanucStatusText.Text = "Stop";
-                lblFanucStatusText.BackColor = Color.Red;
+                lblNcStop.Text = "Stop";
+                lblNcStop.BackColor = Color.Red;
+                lblNcStart.Text = "Stop";
+                lblNcStart.BackColor = Color.Red;
             }
             else if (odbst.run == 0)
             {
-                lblFanucFeed.Text = "Stop";
-                lblFanucFeed.BackColor = Color.Red;
-                lblFanucStatusText.Text = "Reset";
-                lblFanucStatusText.BackColor = Color.Red;
+                lblNcStop.Text = "Stop";
+                lblNcStop.BackColor = Color.Red;
+                lblNcStart.Text = "Reset";
+                lblNcStart.BackColor = Color.Red;
             }
         }
         /// <summary>
@@ -282,20 +282,20 @@ namespace CNCMonitoring
                     if (i == 0)
                     {
                         if (adress.Substring(7, 1) == "1")
-                            lblFanucMode.Text = "BLK: On";
+                            lblFanucBlockSkip.Text = "BLK: On";
                         else
-                            lblFanucMode.Text = "BLK: Off";
+                            lblFanucBlockSkip.Text = "BLK: Off";
                     }
                     if (i == 2)
                     {
                         if (adress.Substring(6, 1) == "1")
-                            lblFanucSpindle.Text = "SBK: On";
+                            lblFanucSBK.Text = "SBK: On";
                         else
-                            lblFanucSpindle.Text = "SBK: Off";
+                            lblFanucSBK.Text = "SBK: Off";
                         if (adress.Substring(0, 1) == "1")
-                            lblFanucAlarm.Text = "DRY: On";
+                            lblFanucDRN.Text = "DRY: On";
                         else
-                            lblFanucAlarm.Text = "DRY: Off";
+                            lblFanucDRN.Text = "DRY: Off";
                     }
                 }
             }
@@ -308,17 +308,17 @@ namespace CNCMonitoring
                 // Index 2 of the padded string is bit 5.
                 if (hex8.Substring(2, 1) == "1")
                 {
-                    lblFanucProgram.Text = "F. Start";
-                    lblFanucProgram.BackColor = System.Drawing.Color.SpringGreen;
-                    lblFanucStatus.Text = "F. Stop";
-                    lblFanucStatus.BackColor = System.Drawing.Color.Red;
+                    lblFanucVsStart.Text = "F. Start";
+                    lblFanucVsStart.BackColor = System.Drawing.Color.SpringGreen;
+                    lblFanucVsStop.Text = "F. Stop";
+                    lblFanucVsStop.BackColor = System.Drawing.Color.Red;
                 }
                 else
                 {
-                    lblFanucProgram.Text = "F. Start";
-                    lblFanucProgram.BackColor = System.Drawing.Color.Red;
-                    lblFanucStatus.Text = "F. Stop";
-                    lblFanucStatus.BackColor = System.Drawing.Color.SpringGreen;
+                    lblFanucVsStart.Text = "F. Start";
+                    lblFanucVsStart.BackColor = System.Drawing.Color.Red;
+                    lblFanucVsStop.Text = "F. Stop";
+                    lblFanucVsStop.BackColor = System.Drawing.Color.SpringGreen;
                 }
             }
         }
@@ -432,14 +432,14 @@ namespace CNCMonitoring
                 sendenZuWeb.sPPoti = CPBSpindle.Text.Trim('%');
                 sendenZuWeb.vSPoti = progressSpindle.Text.Trim('%');
                 sendenZuWeb.aktuellesProg = (lblVarLabel4.Text).Trim('\0');
-                sendenZuWeb.aktuellerStatus = lblFanucDowntime.Text;
+                sendenZuWeb.aktuellerStatus = lblMode.Text;
                 // Without a registration and outside the test phase, the status sent is the fixed
                 // value "777" instead of the mode.
                 if ((registriert == 0) && (testPhase == 0))
                     sendenZuWeb.aktuellerStatus = "777";
                 sendenZuWeb.parts = lblWebsiteText.Text;
-                sendenZuWeb.nCStart = lblFanucStatusText.Text;
-                sendenZuWeb.maOk = lblFanucCuttime.Text;
+                sendenZuWeb.nCStart = lblNcStart.Text;
+                sendenZuWeb.maOk = LblEstop.Text;
                 sendenZuWeb.senderEmail = emailFromNameTextBox.Text;
                 sendenZuWeb.receiverEmail = emailToTextBox.Text;
                 sendenZuWeb.macroVariableNumber = lblVarNumber.Text;
@@ -458,10 +458,10 @@ namespace CNCMonitoring
                 }
                 lblMpiError.Text = "";
 
-                // The colour of lblFanucStatusText decides cutting versus downtime. One timer
+                // The colour of lblNcStart decides cutting versus downtime. One timer
                 // interval, in milliseconds, is added per call, and the total is divided by 1000
                 // to get seconds.
-                if (lblFanucStatusText.BackColor == Color.SpringGreen) // Cutting or operating time
+                if (lblNcStart.BackColor == Color.SpringGreen) // Cutting or operating time
                 {
                     cuttime = cuttime + timerSiemens.Interval;
                     TimeSpan t = TimeSpan.FromSeconds(cuttime / 1000);
@@ -488,9 +488,9 @@ namespace CNCMonitoring
         public void FanucLabelsZuruck()
         {
             lblVarLabel4.Text = "***";
-            lblFanucStatusText.Text = "***";
-            lblFanucStatusText.BackColor = Color.LightSteelBlue;
-            lblFanucDowntime.Text = "***";
+            lblNcStart.Text = "***";
+            lblNcStart.BackColor = Color.LightSteelBlue;
+            lblMode.Text = "***";
             CPBSpindle.Text = "0%";
             CPBSpindle.Value = 0;
             progressSpindle.Text = "0%";
@@ -506,15 +506,15 @@ namespace CNCMonitoring
             lblCopyright.Text = "***";
             lblVersionInfoText.Text = "***";
             lblVarLabel12.Text = "";
-            lblFanucCuttime.Text = "***";
-            lblFanucCuttime.BackColor = Color.LightSteelBlue;
-            lblFanucSpindle.Text = "***";
-            lblFanucMode.Text = "***";
-            lblFanucAlarm.Text = "***";
-            lblFanucFeed.Text = "***";
-            lblFanucFeed.BackColor = Color.LightSteelBlue;
-            lblFanucProgram.Text = "***";
-            lblFanucProgram.BackColor = Color.LightSteelBlue;
+            LblEstop.Text = "***";
+            LblEstop.BackColor = Color.LightSteelBlue;
+            lblFanucSBK.Text = "***";
+            lblFanucBlockSkip.Text = "***";
+            lblFanucDRN.Text = "***";
+            lblNcStop.Text = "***";
+            lblNcStop.BackColor = Color.LightSteelBlue;
+            lblFanucVsStart.Text = "***";
+            lblFanucVsStart.BackColor = Color.LightSteelBlue;
         }
 
         public void keyEintragen()//open register form

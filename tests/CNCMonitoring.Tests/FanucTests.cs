@@ -50,8 +50,8 @@ namespace CNCMonitoring.Tests
                 Directory.CreateDirectory(ordner + "cncmonitoring/M1");
                 Assert.True(Pruefstand.Warte(() => Programm(form) == "O1234"));
                 Assert.Equal(Form1.FlibHndl.ToString(), Pruefstand.Text(form, "lblDetailY"));
-                Assert.Equal("MEM", Pruefstand.Text(form, "lblFanucDowntime"));
-                Assert.Equal("Start", Pruefstand.Text(form, "lblFanucStatusText"));
+                Assert.Equal("MEM", Pruefstand.Text(form, "lblMode"));
+                Assert.Equal("Start", Pruefstand.Text(form, "lblNcStart"));
                 Assert.Equal("F  1200", Pruefstand.Text(form, "lblVarLabel5"));
                 Assert.Equal("N120", Pruefstand.Text(form, "lblVarLabel3"));
                 Assert.Equal("42", Pruefstand.Text(form, "lblWebsiteText"));
@@ -112,7 +112,7 @@ namespace CNCMonitoring.Tests
 
                 File.Delete(cncDatei);
                 Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblMpiStatus") == "Lost connection to the controller!"));
-                Assert.Equal(("***", "***", "0%"), (Programm(form), Pruefstand.Text(form, "lblFanucDowntime"), Anzeige(form, "CPBSpindle").Text));
+                Assert.Equal(("***", "***", "0%"), (Programm(form), Pruefstand.Text(form, "lblMode"), Anzeige(form, "CPBSpindle").Text));
                 Assert.Equal(0, (int)Form1.FlibHndl);
 
                 File.Copy(Pruefstand.Stubs + "fanuc-standin.json", cncDatei);
