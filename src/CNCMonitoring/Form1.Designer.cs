@@ -259,10 +259,10 @@ namespace CNCMonitoring
             timerSiemens = new System.Windows.Forms.Timer(components);
             timerEmail = new System.Windows.Forms.Timer(components);
             backgroundWorkerPoll = new BackgroundWorker();
-            lblVarLabel13 = new Label();
-            lblMpiStatus = new Label();
-            lblMpiInfo = new Label();
-            lblMpiError = new Label();
+            lblErrorCode = new Label();
+            lblErrorCode1 = new Label();
+            lblErrorCode2 = new Label();
+            lblErrorCode3 = new Label();
             csvTimer = new System.Windows.Forms.Timer(components);
             btnStartSiemens = new Button();
             btnStartFanuc = new Button();
@@ -3057,41 +3057,41 @@ namespace CNCMonitoring
             timerEmail.Interval = 60000;
             timerEmail.Tick += ResetEmailTimer;
             // 
-            // lblVarLabel13
+            // lblErrorCode
             // 
-            lblVarLabel13.AutoSize = true;
-            lblVarLabel13.Location = new Point(2, 564);
-            lblVarLabel13.Name = "lblErrorCode";
-            lblVarLabel13.Size = new Size(19, 14);
-            lblVarLabel13.TabIndex = 115;
-            lblVarLabel13.Text = "***";
+            lblErrorCode.AutoSize = true;
+            lblErrorCode.Location = new Point(2, 564);
+            lblErrorCode.Name = "lblErrorCode";
+            lblErrorCode.Size = new Size(19, 14);
+            lblErrorCode.TabIndex = 115;
+            lblErrorCode.Text = "***";
             // 
-            // lblMpiStatus
+            // lblErrorCode1
             // 
-            lblMpiStatus.AutoSize = true;
-            lblMpiStatus.Location = new Point(2, 578);
-            lblMpiStatus.Name = "lblErrorCode1";
-            lblMpiStatus.Size = new Size(19, 14);
-            lblMpiStatus.TabIndex = 116;
-            lblMpiStatus.Text = "***";
+            lblErrorCode1.AutoSize = true;
+            lblErrorCode1.Location = new Point(2, 578);
+            lblErrorCode1.Name = "lblErrorCode1";
+            lblErrorCode1.Size = new Size(19, 14);
+            lblErrorCode1.TabIndex = 116;
+            lblErrorCode1.Text = "***";
             // 
-            // lblMpiInfo
+            // lblErrorCode2
             // 
-            lblMpiInfo.AutoSize = true;
-            lblMpiInfo.Location = new Point(2, 592);
-            lblMpiInfo.Name = "lblErrorCode2";
-            lblMpiInfo.Size = new Size(19, 14);
-            lblMpiInfo.TabIndex = 117;
-            lblMpiInfo.Text = "***";
+            lblErrorCode2.AutoSize = true;
+            lblErrorCode2.Location = new Point(2, 592);
+            lblErrorCode2.Name = "lblErrorCode2";
+            lblErrorCode2.Size = new Size(19, 14);
+            lblErrorCode2.TabIndex = 117;
+            lblErrorCode2.Text = "***";
             // 
-            // lblMpiError
+            // lblErrorCode3
             // 
-            lblMpiError.AutoSize = true;
-            lblMpiError.Location = new Point(2, 606);
-            lblMpiError.Name = "lblErrorCode3";
-            lblMpiError.Size = new Size(19, 14);
-            lblMpiError.TabIndex = 118;
-            lblMpiError.Text = "***";
+            lblErrorCode3.AutoSize = true;
+            lblErrorCode3.Location = new Point(2, 606);
+            lblErrorCode3.Name = "lblErrorCode3";
+            lblErrorCode3.Size = new Size(19, 14);
+            lblErrorCode3.TabIndex = 118;
+            lblErrorCode3.Text = "***";
             // 
             // csvTimer
             // 
@@ -3254,10 +3254,10 @@ namespace CNCMonitoring
             Controls.Add(btnStartFanuc);
             Controls.Add(btnStartSiemens);
             Controls.Add(lblVersionInfo);
-            Controls.Add(lblMpiError);
-            Controls.Add(lblMpiInfo);
-            Controls.Add(lblMpiStatus);
-            Controls.Add(lblVarLabel13);
+            Controls.Add(lblErrorCode3);
+            Controls.Add(lblErrorCode2);
+            Controls.Add(lblErrorCode1);
+            Controls.Add(lblErrorCode);
             Controls.Add(btnJsonSchreiben);
             Controls.Add(tabControlMain);
             Controls.Add(lblNetworkInfo);

@@ -52,7 +52,7 @@ namespace CNCMonitoring
             }
             catch (Exception ex)
             {
-                lblMpiError.Text = ex.Message;
+                lblErrorCode3.Text = ex.Message;
             }
         }
 
@@ -157,7 +157,7 @@ namespace CNCMonitoring
         private void EmailSignalAbschalten(int num, string fehler)
         {
             EmailFunktion[num] = "0";
-            lblMpiInfo.Text = "Error in adress: Signal " + (num + 1) + "\r\nSignal switched off!\r\nPlease leave the status window and check your settings in: " + Email_MessageArray[num] + fehler;
+            lblErrorCode2.Text = "Error in adress: Signal " + (num + 1) + "\r\nSignal switched off!\r\nPlease leave the status window and check your settings in: " + Email_MessageArray[num] + fehler;
         }
     }
 }

@@ -397,7 +397,7 @@ namespace CNCMonitoring
                         }
                         else if (returnCode == -16)// Lost connection to the controller
                         {
-                            lblMpiStatus.Text = "Lost connection to the controller!";
+                            lblErrorCode1.Text = "Lost connection to the controller!";
                             FanucLabelsZuruck();
                         }
                         else//Error in adress , set mail signal to 0
@@ -456,7 +456,7 @@ namespace CNCMonitoring
                     sw_web.Flush();
                     sw_web.Close();
                 }
-                lblMpiError.Text = "";
+                lblErrorCode3.Text = "";
 
                 // The colour of lblNcStart decides cutting versus downtime. One timer
                 // interval, in milliseconds, is added per call, and the total is divided by 1000
@@ -476,7 +476,7 @@ namespace CNCMonitoring
             }
             catch (Exception excp)
             {
-                lblMpiError.Text=excp.Message;
+                lblErrorCode3.Text=excp.Message;
             }
         }
 
@@ -652,10 +652,10 @@ namespace CNCMonitoring
                 Focas1.cnc_freelibhndl(FlibHndl);
                 FanucLabelsZuruck();
                 FlibHndl = 0;
-                lblVarLabel13.Text = "";
-                lblMpiStatus.Text = "";
-                lblMpiInfo.Text = "";
-                lblMpiError.Text = "";
+                lblErrorCode.Text = "";
+                lblErrorCode1.Text = "";
+                lblErrorCode2.Text = "";
+                lblErrorCode3.Text = "";
                 verbindung = "";
 
                 timerSiemens.Enabled = false;
@@ -689,10 +689,10 @@ namespace CNCMonitoring
                 return;
             }
 
-            lblVarLabel13.Text = "";
-            lblMpiStatus.Text = "";
-            lblMpiInfo.Text = "";
-            lblMpiError.Text = "";
+            lblErrorCode.Text = "";
+            lblErrorCode1.Text = "";
+            lblErrorCode2.Text = "";
+            lblErrorCode3.Text = "";
             verbindung = "";
 
             if (plcConnection != null)

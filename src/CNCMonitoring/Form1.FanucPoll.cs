@@ -39,8 +39,8 @@ namespace CNCMonitoring
                     return;
                 }
                 // Cleared on every connected tick, so they show only what went wrong in this one.
-                lblVarLabel13.Text = "";
-                lblMpiStatus.Text = "";
+                lblErrorCode.Text = "";
+                lblErrorCode1.Text = "";
                 // FanucCheckEmailSignal needs the signal rows, which are read once per start.
                 if (ersterStart == 0)
                 {
@@ -126,7 +126,7 @@ namespace CNCMonitoring
                 code = Focas1.pmc_rdpmcrng(FlibHndl, pmcAddressToValue(adresse.Substring(0, 1)), 0, nummer, nummer, (ushort)bit8.Length, bit8);
             wert = bit8[8];
             if (code != 0)
-                lblVarLabel13.Text = "Error in FOCAS: " + code + " at " + adresse;
+                lblErrorCode.Text = "Error in FOCAS: " + code + " at " + adresse;
             return code == 0;
         }
 
@@ -144,8 +144,8 @@ namespace CNCMonitoring
         private void FanucVerbindungTrennen(string fehler, string meldung)
         {
             FanucLabelsZuruck();
-            lblVarLabel13.Text = fehler;
-            lblMpiStatus.Text = meldung;
+            lblErrorCode.Text = fehler;
+            lblErrorCode1.Text = meldung;
             if (FlibHndl != 0)
                 Focas1.cnc_freelibhndl(FlibHndl);
             FlibHndl = 0;

@@ -297,7 +297,7 @@ namespace CNCMonitoring
 
                 Thread.Sleep(300);
 
-                lblMpiError.Text = "Update failed.\r\n" + ex.Message;
+                lblErrorCode3.Text = "Update failed.\r\n" + ex.Message;
                 lblStartInfo3.Visible = false;
             }
         }

@@ -46,7 +46,7 @@ namespace CNCMonitoring
                 if (SiemensConnected == 0 || plcConnection == null)
                     SiemensVerbinden();
                 // Cleared each tick, so an address message stays only while the address fails.
-                lblMpiStatus.Text = "";
+                lblErrorCode1.Text = "";
                 SiemensModusAnzeigen();
 
                 if (chkSignalB.Checked)
@@ -90,7 +90,7 @@ namespace CNCMonitoring
             }
             catch (Exception ex)
             {
-                lblVarLabel13.Text = ex.Message;
+                lblErrorCode.Text = ex.Message;
                 // Only a connection that never came or is gone is dropped; any other error keeps
                 // it for the next tick.
                 if (plcConnection == null || !plcConnection.Connected)
@@ -130,7 +130,7 @@ namespace CNCMonitoring
             });
             plcConnection.Connect();
             SiemensConnected = 1;
-            lblVarLabel13.Text = "";
+            lblErrorCode.Text = "";
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace CNCMonitoring
             }
             catch (Exception ex) when (plcConnection.Connected)
             {
-                lblMpiStatus.Text = ex.Message;
+                lblErrorCode1.Text = ex.Message;
                 return null;
             }
         }
@@ -250,7 +250,7 @@ namespace CNCMonitoring
                 sendenZuWeb.macroVariableValue = lblStartInfo2.Text;
                 sendenZuWeb.toolNumber = lblSiemensVar13.Text;
                 File.WriteAllText(webPath + "cncinfo\\diagData.json", JsonSerializer.Serialize(sendenZuWeb));
-                lblMpiError.Text = "";
+                lblErrorCode3.Text = "";
 
                 if (lblDetailW.BackColor == Color.SpringGreen)
                 {
@@ -265,7 +265,7 @@ namespace CNCMonitoring
             }
             catch (Exception excp)
             {
-                lblMpiError.Text = excp.Message;
+                lblErrorCode3.Text = excp.Message;
             }
         }
 

@@ -100,7 +100,7 @@ namespace CNCMonitoring
             }
             catch (Exception ex)
             {
-                lblMpiError.Text = "Download failed.\r\n" + ex.Message;
+                lblErrorCode3.Text = "Download failed.\r\n" + ex.Message;
                 lblStartInfo3.Visible = false;
                 // Without all three files neither the web update nor the updater may run.
                 timerUpdate.Interval = timerShort;

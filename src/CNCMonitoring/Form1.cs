@@ -276,7 +276,7 @@ namespace CNCMonitoring
         private Label lblVarLabel10;
         private Label lblVarLabel11;
         private Label lblVarLabel12;
-        private Label lblVarLabel13;
+        private Label lblErrorCode;
         private Label lblVarLabel14;
         private GroupBox grpMpiSettings;
         public Label lblMlfbNumber;
@@ -286,9 +286,9 @@ namespace CNCMonitoring
         private Label lblMpiMode;
         public ComboBox comboMPICOM;
         public ComboBox comboSiemensMPIBaud;
-        private Label lblMpiStatus;
-        private Label lblMpiInfo;
-        private Label lblMpiError;
+        private Label lblErrorCode1;
+        private Label lblErrorCode2;
+        private Label lblErrorCode3;
         private Label lblMpiTimeout;
         private Label lblMpiRetry;
         private Label lblMpiSpeed;
@@ -677,10 +677,10 @@ namespace CNCMonitoring
             progressSpindle.Text = "0%";
             lblAdapters.Text = "";
             lblIpAddresses.Text = "";
-            lblVarLabel13.Text = "";
-            lblMpiStatus.Text = "";
-            lblMpiInfo.Text = "";
-            lblMpiError.Text = "";
+            lblErrorCode.Text = "";
+            lblErrorCode1.Text = "";
+            lblErrorCode2.Text = "";
+            lblErrorCode3.Text = "";
             lblNetworkInfo.Text = "";
 
 

@@ -101,17 +101,17 @@ namespace CNCMonitoring.Tests
         {
             using (Form1 form = Starten("192.168.101.10"))
             {
-                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblVarLabel13") == "Error in FOCAS: -16"));
-                Assert.StartsWith("No connection to the controller", Pruefstand.Text(form, "lblMpiStatus"));
+                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblErrorCode") == "Error in FOCAS: -16"));
+                Assert.StartsWith("No connection to the controller", Pruefstand.Text(form, "lblErrorCode1"));
                 Assert.Equal("***", Pruefstand.Text(form, "lblDetailY"));
 
                 // The next tick tries again with the address as it is then.
                 Pruefstand.Feld<TextBox>(form, "iPAddressTextBox").Text = "127.0.0.1";
                 Assert.True(Pruefstand.Warte(() => Programm(form) == "O1234"));
-                Assert.Equal("", Pruefstand.Text(form, "lblMpiStatus"));
+                Assert.Equal("", Pruefstand.Text(form, "lblErrorCode1"));
 
                 File.Delete(cncDatei);
-                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblMpiStatus") == "Lost connection to the controller!"));
+                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblErrorCode1") == "Lost connection to the controller!"));
                 Assert.Equal(("***", "***", "0%"), (Programm(form), Pruefstand.Text(form, "lblMode"), Anzeige(form, "CPBSpindle").Text));
                 Assert.Equal(0, (int)Form1.FlibHndl);
 
@@ -127,12 +127,12 @@ namespace CNCMonitoring.Tests
             using (Form1 form = Starten())
             {
                 Pruefstand.Feld<TextBox>(form, "portTextBox").Text = "";
-                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblVarLabel13").Contains("format")));
+                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblErrorCode").Contains("format")));
                 Assert.Equal(0, (int)Form1.FlibHndl);
 
                 Pruefstand.Feld<TextBox>(form, "portTextBox").Text = "8193";
                 Assert.True(Pruefstand.Warte(() => Programm(form) == "O1234"));
-                Assert.Equal("", Pruefstand.Text(form, "lblVarLabel13"));
+                Assert.Equal("", Pruefstand.Text(form, "lblErrorCode"));
             }
         }
 
@@ -162,7 +162,7 @@ namespace CNCMonitoring.Tests
                 // "Q" is no PMC area: the read is refused (EW_ATTRIB) instead of reading G.
                 Assert.Equal((short)-1, form.pmcAddressToValue("Q"));
                 Pruefstand.Feld<TextBox>(form, "fanucSpindelToolTextBox").Text = "Q410";
-                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblVarLabel13") == "Error in FOCAS: 4 at Q410"));
+                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblErrorCode") == "Error in FOCAS: 4 at Q410"));
                 Assert.Equal("***", Pruefstand.Text(form, "lblToolNumberFanuc"));
             }
         }

@@ -47,7 +47,7 @@ namespace CNCMonitoring.Tests
             {
                 form.machineName = "S1";
                 Directory.CreateDirectory(ordner + "cncmonitoring/S1");
-                Assert.True(Verbunden(form), Pruefstand.Text(form, "lblVarLabel13"));
+                Assert.True(Verbunden(form), Pruefstand.Text(form, "lblErrorCode"));
                 // DB10 bytes 0 to 3 of the sample: mode 1, status bits 3 (NC start, feed start),
                 // spindle 100 %, feed 90 %.
                 Assert.Equal("MEM", Pruefstand.Text(form, "lblDetailX"));
@@ -129,11 +129,11 @@ namespace CNCMonitoring.Tests
                 Pruefstand.Feld<ComboBox>(f, "comboSiemensVarFormat").SelectedItem = format;
             }))
             {
-                Assert.True(Verbunden(form), Pruefstand.Text(form, "lblVarLabel13"));
+                Assert.True(Verbunden(form), Pruefstand.Text(form, "lblErrorCode"));
                 string[] zeilen = adressen.Zip(werte.Split('|'), (a, w) => a + ": " + w).ToArray();
                 Assert.Equal(string.Join("\r\n", zeilen.Take(5)), Pruefstand.Text(form, "lblMpiAddress"));
                 Assert.Equal(string.Join("\r\n", zeilen.Skip(5)), Pruefstand.Text(form, "lblMpiBaud"));
-                Assert.Equal("", Pruefstand.Text(form, "lblMpiStatus"));
+                Assert.Equal("", Pruefstand.Text(form, "lblErrorCode1"));
             }
         }
 
@@ -143,9 +143,9 @@ namespace CNCMonitoring.Tests
         {
             using (Form1 form = Starten(vorher: f => Pruefstand.Feld<TextBox>(f, "TextSiemensVar1").Text = "XY12"))
             {
-                Assert.True(Verbunden(form), Pruefstand.Text(form, "lblVarLabel13"));
+                Assert.True(Verbunden(form), Pruefstand.Text(form, "lblErrorCode"));
                 Assert.Equal("XY12: ***\r\nMB0: 7\r\nEB0: 133\r\nE1.5: 1\r\nAB0: 3", Pruefstand.Text(form, "lblMpiAddress"));
-                Assert.Contains("Invalid S7 address 'XY12'", Pruefstand.Text(form, "lblMpiStatus"));
+                Assert.Contains("Invalid S7 address 'XY12'", Pruefstand.Text(form, "lblErrorCode1"));
                 Assert.StartsWith("DB20.DBB21: 5", Pruefstand.Text(form, "lblMpiBaud"));
                 Assert.Equal("42", Pruefstand.Text(form, "lblSiemensConnectionText"));
             }
@@ -157,18 +157,18 @@ namespace CNCMonitoring.Tests
             using (Form1 form = Starten("192.0.2.1"))
             {
                 Pruefstand.Feld<Label>(form, "lblDetailX").Text = "alt";
-                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblVarLabel13").Contains("PLC not reachable at 192.0.2.1:102")));
+                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblErrorCode").Contains("PLC not reachable at 192.0.2.1:102")));
                 Assert.Equal("***", Pruefstand.Text(form, "lblDetailX"));
                 Assert.Equal(0, form.SiemensConnected);
 
                 // The next ticks try again.
                 Pruefstand.Feld<TextBox>(form, "siemensIpTextBox").Text = "127.0.0.1";
                 Assert.True(Verbunden(form));
-                Assert.Equal("", Pruefstand.Text(form, "lblVarLabel13"));
+                Assert.Equal("", Pruefstand.Text(form, "lblErrorCode"));
 
                 File.Move(plcDatei, plcDatei + ".weg");
                 Assert.True(Pruefstand.Warte(() => form.SiemensConnected == 0));
-                Assert.Contains("connection lost to PLC", Pruefstand.Text(form, "lblVarLabel13"));
+                Assert.Contains("connection lost to PLC", Pruefstand.Text(form, "lblErrorCode"));
                 Assert.Equal("***", Pruefstand.Text(form, "lblDetailX"));
                 Assert.Null(Pruefstand.Feld<object>(form, "plcConnection"));
 

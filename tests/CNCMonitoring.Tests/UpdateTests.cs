@@ -85,7 +85,7 @@ namespace CNCMonitoring.Tests
             {
                 Button start = StarteUpdate(form, "program.zip");
 
-                Assert.True(Pruefstand.Warte(() => form.webversion == "1.1", 10000), Pruefstand.Text(form, "lblMpiError"));
+                Assert.True(Pruefstand.Warte(() => form.webversion == "1.1", 10000), Pruefstand.Text(form, "lblErrorCode3"));
                 Assert.Equal("<html>neu</html>", File.ReadAllText(web + "index.html"));
                 Assert.Equal("// neu", File.ReadAllText(web + "static/app.js"));
                 Assert.Equal("<html>alt</html>", File.ReadAllText(web + "_old/index.html"));
@@ -106,8 +106,8 @@ namespace CNCMonitoring.Tests
             {
                 StarteUpdate(form, "fehlt.zip");
 
-                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblMpiError").StartsWith("Download failed."), 10000));
-                Assert.Contains("404", Pruefstand.Text(form, "lblMpiError"));
+                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblErrorCode3").StartsWith("Download failed."), 10000));
+                Assert.Contains("404", Pruefstand.Text(form, "lblErrorCode3"));
                 Pruefstand.Warte(() => false, 300);
                 Assert.Equal("<html>alt</html>", File.ReadAllText(web + "index.html"));
                 Assert.False(Directory.Exists(web + "_old"));
@@ -131,7 +131,7 @@ namespace CNCMonitoring.Tests
             {
                 StarteUpdate(form, "program.zip");
 
-                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblMpiError").StartsWith("Update failed."), 10000), Pruefstand.Text(form, "lblMpiError"));
+                Assert.True(Pruefstand.Warte(() => Pruefstand.Text(form, "lblErrorCode3").StartsWith("Update failed."), 10000), Pruefstand.Text(form, "lblErrorCode3"));
                 Assert.Equal("1.0", form.webversion);
             }
         }
