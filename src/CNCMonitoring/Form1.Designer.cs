@@ -203,7 +203,7 @@ namespace CNCMonitoring
             lblCopyrightText = new Label();
             lblContact = new Label();
             grpFanucStatus = new GroupBox();
-            progressSpindle = new CircularProgressBar();
+            CPBFeed = new CircularProgressBar();
             CPBSpindle = new CircularProgressBar();
             lblFanucVsStop = new Label();
             lblFanucBlockSkip = new Label();
@@ -2331,7 +2331,7 @@ namespace CNCMonitoring
             // 
             // grpFanucStatus
             // 
-            grpFanucStatus.Controls.Add(progressSpindle);
+            grpFanucStatus.Controls.Add(CPBFeed);
             grpFanucStatus.Controls.Add(CPBSpindle);
             grpFanucStatus.Controls.Add(lblFanucVsStop);
             grpFanucStatus.Controls.Add(lblFanucBlockSkip);
@@ -2354,41 +2354,41 @@ namespace CNCMonitoring
             grpFanucStatus.TabStop = false;
             grpFanucStatus.Text = "Mode";
             // 
-            // progressSpindle
+            // CPBFeed
             // 
-            progressSpindle.AnimationFunction = KnownAnimationFunctions.Liner;
-            progressSpindle.AnimationSpeed = 10;
-            progressSpindle.BackColor = Color.LightSteelBlue;
-            progressSpindle.Font = new Font("Arial", 24F, FontStyle.Bold);
-            progressSpindle.ForeColor = Color.FromArgb(64, 64, 64);
-            progressSpindle.InnerColor = Color.FromArgb(224, 224, 224);
-            progressSpindle.InnerMargin = 2;
-            progressSpindle.InnerWidth = -1;
-            progressSpindle.Location = new Point(12, 199);
-            progressSpindle.Margin = new Padding(0);
-            progressSpindle.MarqueeAnimationSpeed = 2000;
-            progressSpindle.Maximum = 163;
-            progressSpindle.Name = "CPBFeed";
-            progressSpindle.OuterColor = Color.Gray;
-            progressSpindle.OuterMargin = -25;
-            progressSpindle.OuterWidth = 26;
-            progressSpindle.ProgressColor = Color.SpringGreen;
-            progressSpindle.ProgressWidth = 25;
-            progressSpindle.SecondaryFont = new Font("Arial", 24F, FontStyle.Regular);
-            progressSpindle.Size = new Size(140, 140);
-            progressSpindle.StartAngle = 135;
-            progressSpindle.Step = 1;
-            progressSpindle.Style = ProgressBarStyle.Continuous;
-            progressSpindle.SubscriptColor = Color.FromArgb(166, 166, 166);
-            progressSpindle.SubscriptMargin = new Padding(10, -35, 0, 0);
-            progressSpindle.SubscriptText = "";
-            progressSpindle.SuperscriptColor = Color.FromArgb(166, 166, 166);
-            progressSpindle.SuperscriptMargin = new Padding(10, 35, 0, 0);
-            progressSpindle.SuperscriptText = "";
-            progressSpindle.TabIndex = 21;
-            progressSpindle.Text = "0";
-            progressSpindle.TextMargin = new Padding(0);
-            progressSpindle.Value = 68;
+            CPBFeed.AnimationFunction = KnownAnimationFunctions.Liner;
+            CPBFeed.AnimationSpeed = 10;
+            CPBFeed.BackColor = Color.LightSteelBlue;
+            CPBFeed.Font = new Font("Arial", 24F, FontStyle.Bold);
+            CPBFeed.ForeColor = Color.FromArgb(64, 64, 64);
+            CPBFeed.InnerColor = Color.FromArgb(224, 224, 224);
+            CPBFeed.InnerMargin = 2;
+            CPBFeed.InnerWidth = -1;
+            CPBFeed.Location = new Point(12, 199);
+            CPBFeed.Margin = new Padding(0);
+            CPBFeed.MarqueeAnimationSpeed = 2000;
+            CPBFeed.Maximum = 163;
+            CPBFeed.Name = "CPBFeed";
+            CPBFeed.OuterColor = Color.Gray;
+            CPBFeed.OuterMargin = -25;
+            CPBFeed.OuterWidth = 26;
+            CPBFeed.ProgressColor = Color.SpringGreen;
+            CPBFeed.ProgressWidth = 25;
+            CPBFeed.SecondaryFont = new Font("Arial", 24F, FontStyle.Regular);
+            CPBFeed.Size = new Size(140, 140);
+            CPBFeed.StartAngle = 135;
+            CPBFeed.Step = 1;
+            CPBFeed.Style = ProgressBarStyle.Continuous;
+            CPBFeed.SubscriptColor = Color.FromArgb(166, 166, 166);
+            CPBFeed.SubscriptMargin = new Padding(10, -35, 0, 0);
+            CPBFeed.SubscriptText = "";
+            CPBFeed.SuperscriptColor = Color.FromArgb(166, 166, 166);
+            CPBFeed.SuperscriptMargin = new Padding(10, 35, 0, 0);
+            CPBFeed.SuperscriptText = "";
+            CPBFeed.TabIndex = 21;
+            CPBFeed.Text = "0";
+            CPBFeed.TextMargin = new Padding(0);
+            CPBFeed.Value = 68;
             // 
             // CPBSpindle
             // 

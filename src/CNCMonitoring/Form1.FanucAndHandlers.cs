@@ -430,7 +430,7 @@ namespace CNCMonitoring
                 sendenZuWeb.machineName = machineName;
                 sendenZuWeb.fileName = z + ".csv";
                 sendenZuWeb.sPPoti = CPBSpindle.Text.Trim('%');
-                sendenZuWeb.vSPoti = progressSpindle.Text.Trim('%');
+                sendenZuWeb.vSPoti = CPBFeed.Text.Trim('%');
                 sendenZuWeb.aktuellesProg = (lblVarLabel4.Text).Trim('\0');
                 sendenZuWeb.aktuellerStatus = lblMode.Text;
                 // Without a registration and outside the test phase, the status sent is the fixed
@@ -493,8 +493,8 @@ namespace CNCMonitoring
             lblMode.Text = "***";
             CPBSpindle.Text = "0%";
             CPBSpindle.Value = 0;
-            progressSpindle.Text = "0%";
-            progressSpindle.Value = 0;
+            CPBFeed.Text = "0%";
+            CPBFeed.Value = 0;
             lblWebsiteText.Text = "0";
             lblToolNumberFanuc.Text = "***";
             lblDetailY.Text = "***";

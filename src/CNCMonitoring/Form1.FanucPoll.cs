@@ -66,7 +66,7 @@ namespace CNCMonitoring
                 // G12 holds the feed override inverted (*FV0 to *FV7), so 255 - value is the
                 // percentage. G30 holds the spindle override as it is.
                 if (PmcByteLesen("G12", out wert))
-                    OverrideZeigen(progressSpindle, 255 - wert);
+                    OverrideZeigen(CPBFeed, 255 - wert);
                 if (PmcByteLesen("G30", out wert))
                     OverrideZeigen(CPBSpindle, wert);
                 lblToolNumberFanuc.Text = PmcByteLesen(fanucSpindelToolTextBox.Text, out wert) ? wert.ToString() : "***";
@@ -85,7 +85,7 @@ namespace CNCMonitoring
                 {
                     StatusSpeichern(odbst.run, lblWebsiteText.Text, lblVarLabel4.Text.Trim('\0'), 0, lblSiemensNote.Text,
                         webPath + @"cncmonitoring\" + machineName + @"\" + DateTime.Now.ToString("ddMMyy") + ".csv",
-                        cutTimeLabel.Text, downTimeLabel.Text, lblToolNumberFanuc.Text, progressSpindle.Text.Trim('%'), CPBSpindle.Text.Trim('%'));
+                        cutTimeLabel.Text, downTimeLabel.Text, lblToolNumberFanuc.Text, CPBFeed.Text.Trim('%'), CPBSpindle.Text.Trim('%'));
                     ProduktionsdatenAktual = 0;
                 }
             }

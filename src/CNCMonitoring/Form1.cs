@@ -409,7 +409,7 @@ namespace CNCMonitoring
         private Label lblSiemensVar16;
         private TextBox emailPartCountTextBox;
         private TextBox emailPartMessageTextBox;
-        private CircularProgressBar_NET5.CircularProgressBar progressSpindle;
+        private CircularProgressBar_NET5.CircularProgressBar CPBFeed;
         public CircularProgressBar_NET5.CircularProgressBar CPBSpindle;
         public CircularProgressBar_NET5.CircularProgressBar CPBSiemensSpindle;
         public CircularProgressBar_NET5.CircularProgressBar CPBSiemensFeed;
@@ -672,9 +672,9 @@ namespace CNCMonitoring
             CPBSiemensSpindle.Text = "0%";
             CPBSiemensFeed.Text = "0%";
             CPBSpindle.Value = 0;
-            progressSpindle.Value = 0;
+            CPBFeed.Value = 0;
             CPBSpindle.Text = "0%";
-            progressSpindle.Text = "0%";
+            CPBFeed.Text = "0%";
             lblAdapters.Text = "";
             lblIpAddresses.Text = "";
             lblErrorCode.Text = "";

@@ -59,7 +59,7 @@ namespace CNCMonitoring.Tests
                 Assert.Equal("000012.345", Pruefstand.Text(form, "lblSiemensNote"));
                 Assert.Equal("NO ALARM", Pruefstand.Text(form, "lblVarLabel12"));
                 // G12 = 155 is a feed override of 100 %, G30 = 100 a spindle override of 100 %.
-                Assert.Equal(100, Anzeige(form, "progressSpindle").Value);
+                Assert.Equal(100, Anzeige(form, "CPBFeed").Value);
                 Assert.Equal("100%", Anzeige(form, "CPBSpindle").Text);
                 Assert.Equal("5", Pruefstand.Text(form, "lblToolNumberFanuc"));
                 Assert.Equal("00000101", Pruefstand.Text(form, "lblCopyrightText"));
@@ -74,7 +74,7 @@ namespace CNCMonitoring.Tests
                     cnc["pmc"]["D"]["410"] = 7;
                 });
                 Assert.True(Pruefstand.Warte(() => Programm(form) == "O5678"));
-                Assert.Equal("120%", Anzeige(form, "progressSpindle").Text);
+                Assert.Equal("120%", Anzeige(form, "CPBFeed").Text);
                 Assert.Equal("7", Pruefstand.Text(form, "lblToolNumberFanuc"));
                 Assert.Equal("P/S 100 ALARM", form.alarmMessage);
                 SchickeDatenZuWeb web = JsonSerializer.Deserialize<SchickeDatenZuWeb>(File.ReadAllText(ordner + "cncinfo/diagData.json"));
@@ -91,7 +91,7 @@ namespace CNCMonitoring.Tests
                 Pruefstand.Feld<Button>(form, "btnStartFanuc").PerformClick();
                 Assert.Equal("***", Programm(form));
                 Assert.Equal("***", Pruefstand.Text(form, "lblDetailY"));
-                Assert.Equal("0%", Anzeige(form, "progressSpindle").Text);
+                Assert.Equal("0%", Anzeige(form, "CPBFeed").Text);
                 Assert.Equal(0, (int)Form1.FlibHndl);
             }
         }
@@ -147,8 +147,8 @@ namespace CNCMonitoring.Tests
             });
             using (Form1 form = Starten())
             {
-                Assert.True(Pruefstand.Warte(() => Anzeige(form, "progressSpindle").Text == "255%"));
-                Assert.Equal(163, Anzeige(form, "progressSpindle").Value);
+                Assert.True(Pruefstand.Warte(() => Anzeige(form, "CPBFeed").Text == "255%"));
+                Assert.Equal(163, Anzeige(form, "CPBFeed").Value);
                 Assert.Equal(("200%", 160), (Anzeige(form, "CPBSpindle").Text, Anzeige(form, "CPBSpindle").Value));
                 Assert.Equal(("00000101", "00000011", "00000000", "00000001"), (Pruefstand.Text(form, "lblCopyrightText"),
                     Pruefstand.Text(form, "lblContact"), Pruefstand.Text(form, "lblCopyright"), Pruefstand.Text(form, "lblVersionInfoText")));
