@@ -716,9 +716,9 @@ namespace CNCMonitoring
         private void TogglePasswordMask(object sender, EventArgs e)// show or mask the e-mail password
         {
             if (chkPasswordView.Checked == true)
-                emailPasswordTextBox.PasswordChar = char.Parse("\0");
+                emailPasswordTextBox.PasswordChar = '\0';
             else
-                emailPasswordTextBox.PasswordChar = char.Parse("*");
+                emailPasswordTextBox.PasswordChar = '*';
         }
 
 

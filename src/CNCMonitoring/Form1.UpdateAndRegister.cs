@@ -94,8 +94,6 @@ namespace CNCMonitoring
                 await helper1.DownloadFileAsync(UpdateFileDownload,
                    Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\TL\\UpdateNet.exe");
 
-                helper1 = null;
-
                 #endregion DOWNLOAD
             }
             catch (Exception ex)
